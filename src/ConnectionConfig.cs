@@ -1,4 +1,3 @@
-using OpenFileDialogEx;
 
 namespace CIM
 {

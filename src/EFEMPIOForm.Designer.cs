@@ -1,4 +1,3 @@
-using ZasCmnLib;
 
 namespace CIM
 {

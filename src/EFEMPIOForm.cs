@@ -1,7 +1,6 @@
 using CIM.Properties;
 using System;
 using System.Windows.Forms;
-using ZasCmnLib;
 
 namespace CIM
 {

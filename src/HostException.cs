@@ -29,7 +29,7 @@ namespace CIM
         }
         // HCACK
         public string paraName = "";
-        public eHCACK nHCACK = eHCACK.Confirmed__the_command_was_executed;
+        public eHCACK nHCACK = eHCACK.Confirmed;
         public eCPACK nCPACK = eCPACK.No_Error;
         public List<string> listParaName = new List<string>();
         public List<eCPACK> listCPACK = new List<eCPACK>();

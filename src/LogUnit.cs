@@ -25,7 +25,7 @@ namespace CIM
             {
                 // LogPath is read on every call, so a change to the manager's path applies to the
                 // next write.
-                return string.Format(@"{0}\{1}", _manager.LogPath, LogName);
+                return System.IO.Path.Combine(_manager.LogPath, LogName);
             }
         }
         /// <summary>
@@ -61,7 +61,7 @@ namespace CIM
         {
             try
             {
-                string filePath = string.Format(@"{0}\{1}_{2}.log", Path, LogName, DateTime.Now.ToString("yyyyMMdd"));
+                string filePath = System.IO.Path.Combine(Path, string.Format("{0}_{1}.log", LogName, DateTime.Now.ToString("yyyyMMdd")));
 
                 FileInfo file = new FileInfo(filePath);
                 if (!file.Directory.Exists) file.Directory.Create();
@@ -117,7 +117,7 @@ namespace CIM
         {
             try
             {
-                string filePath = string.Format(@"{0}\{1}_{2}.log", Path, LogName, DateTime.Now.ToString("yyyyMMdd"));
+                string filePath = System.IO.Path.Combine(Path, string.Format("{0}_{1}.log", LogName, DateTime.Now.ToString("yyyyMMdd")));
 
                 FileInfo file = new FileInfo(filePath);
                 if (!file.Directory.Exists) file.Directory.Create();

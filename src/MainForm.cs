@@ -17,6 +17,7 @@ namespace CIM
         public MainForm()
         {
             InitializeComponent();
+            dockPanel1.Theme = new DockTheme.StandInTheme();
             MainSystem.MainForm = this;
         }
 

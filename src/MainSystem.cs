@@ -44,6 +44,8 @@ namespace CIM
 
         public static int simulationModeType = 1;
 
+        public enum SimulationModeType { CIMAuto = 2 }
+
         private object syncScState = new object();
         #endregion
 
@@ -162,14 +164,14 @@ namespace CIM
 
             switch (eNewState)
             {
-                case eControlState.OffLineAttempt:
-                case eControlState.OffLineEquipmentNotData:
+                case eControlState.HostOffline:
+                case eControlState.EquipmentOffline:
                     HostGem.Instance.ControlStateOffLine.TriggerEvent();
                     break;
-                case eControlState.OnLineLocal:
+                case eControlState.OnlineLocal:
                     HostGem.Instance.ControlStateLocal.TriggerEvent();
                     break;
-                case eControlState.OnLineRemote:
+                case eControlState.OnlineRemote:
                     HostGem.Instance.ControlStateRemote.TriggerEvent();
                     break;
             }

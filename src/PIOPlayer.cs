@@ -169,22 +169,22 @@ namespace CIM
     /// 3. MASTER PLC는 Host의 요청을 허락하면 1 Glass의 인터락이 완료되며 Host는 Glass에 대한 Multi Tact Data 수집을 시작한다.
     /// 4. PLC가 Host에게 투입에 앞서 준비사항을 보고하고 설비의 RECIPE정보를 전송한다.(변경된 정보만 있으면 됨)
     /// </summary>
-    public enum PIOStep_Unload
+    public enum PIOStep_OP01_Unload
 	{
 		None,
         GlassDataReport,
         GlassDataReportOn,
-        UnloadReqOn,
-		UnloadEnableOn,
-		UnloadInterlockOffCheck,
+        ReqOn,
+		EnableOn,
+		InterlockOffCheck,
         RobotBusyCheck,
-        UnloadCompleteOnCheck,
-        UnloadCompleteConfirmOn,
-        UnloadCompleteOffCheck,
-        UnloadCompleteConfirmOff,
+        CompleteOnCheck,
+        CompleteConfirmOn,
+        CompleteOffCheck,
+        CompleteConfirmOff,
         RobotBusyOffCheck,
-        UnloadInterlockOnCheck,
-        UnloadEnableOff,
+        InterlockOnCheck,
+        EnableOff,
         Completed
 	}
 }

@@ -134,21 +134,21 @@ namespace CIM
         {
             // Local applies only from remote; from offline the request is equipment-offline rather
             // than local, and in local the click does nothing.
-            if (HostGem.Instance.SystemRemote) MainSystem.Instance.ProcessControlState(Semi.Gem.State.eControlState.LocalOnline, eByWho.Host);
-            else if (HostGem.Instance.SystemOffLine) MainSystem.Instance.ProcessControlState(Semi.Gem.State.eControlState.Equipment_Offine, eByWho.Host);
+            if (HostGem.Instance.SystemRemote) MainSystem.Instance.ProcessControlState(Semi.Gem.State.eControlState.OnlineLocal, eByWho.Host);
+            else if (HostGem.Instance.SystemOffLine) MainSystem.Instance.ProcessControlState(Semi.Gem.State.eControlState.EquipmentOffline, eByWho.Host);
         }
 
         private void btnRemote_Click(object sender, EventArgs e)
         {
             // Remote applies only from local; from offline it requests equipment-offline, and in
             // remote the click does nothing.
-            if (HostGem.Instance.SystemLocal) MainSystem.Instance.ProcessControlState(Semi.Gem.State.eControlState.RemoteOnline, eByWho.Host);
-            else if (HostGem.Instance.SystemOffLine) MainSystem.Instance.ProcessControlState(Semi.Gem.State.eControlState.Equipment_Offine, eByWho.Host);
+            if (HostGem.Instance.SystemLocal) MainSystem.Instance.ProcessControlState(Semi.Gem.State.eControlState.OnlineRemote, eByWho.Host);
+            else if (HostGem.Instance.SystemOffLine) MainSystem.Instance.ProcessControlState(Semi.Gem.State.eControlState.EquipmentOffline, eByWho.Host);
         }
 
         private void btnOFFLINE_Click(object sender, EventArgs e)
         {
-            MainSystem.Instance.ProcessControlState(Semi.Gem.State.eControlState.HostOffLine, eByWho.Host);
+            MainSystem.Instance.ProcessControlState(Semi.Gem.State.eControlState.HostOffline, eByWho.Host);
         }
 
         protected override void Dispose(bool disposing)

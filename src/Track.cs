@@ -1292,7 +1292,7 @@ namespace CIM
             //다음 Track OP01 이고 UnloadPIO 중일 때 보류
             if(nextTrack != null)
             {
-                if (nextTrack.UnitId == "OP01" && MasterPLC.Instance._pioUnloadStep != MasterPLC.eUnloadStep.None)
+                if (nextTrack.UnitId == "OP01" && MasterPLC.Instance._pioUnloadStep != PIOStep_OP01_Unload.None)
                     return false;
             }
             //현재 Track에 GAP에 존재하고 다음 Track GAP에 글라스가 없고 TrackTime이 200초가 지나지 않았으면 false

@@ -189,7 +189,7 @@ namespace CIM
             HostGem.Instance.ReportGlassScrapComplete(_track);
 
             // In simulation, except the CIMAuto type, the track is reset here after the scrap.
-            if (MainSystem.simulationMode && !(MainSystem.simulationModeType == MainSystem.SimulationModeType.CIMAuto))
+            if (MainSystem.simulationMode && !(MainSystem.simulationModeType == (int)MainSystem.SimulationModeType.CIMAuto))
                 _track.ReserveTrackInit();
         }
 

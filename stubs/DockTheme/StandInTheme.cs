@@ -1,0 +1,36 @@
+// Stand-in for a DockPanelSuite theme package (the themes of DockPanelSuite 3.1.1 are not served by
+// any registry, and the library shows no docked content without a theme): a theme made of the
+// library's own default parts, taken from a new DockPanel's default theme.
+using WeifenLuo.WinFormsUI.Docking;
+
+namespace DockTheme
+{
+    public class StandInTheme : ThemeBase
+    {
+        public StandInTheme()
+        {
+            ThemeBase defaults;
+            using (var panel = new DockPanel()) defaults = panel.Theme;
+
+            Skin = defaults.Skin;
+            ColorPalette = defaults.ColorPalette;
+            ImageService = defaults.ImageService;
+            PaintingService = defaults.PaintingService;
+
+            var from = defaults.Extender;
+            Extender.AutoHideStripFactory = from.AutoHideStripFactory;
+            Extender.AutoHideWindowFactory = from.AutoHideWindowFactory;
+            Extender.DockIndicatorFactory = from.DockIndicatorFactory;
+            Extender.DockOutlineFactory = from.DockOutlineFactory;
+            Extender.DockPaneCaptionFactory = from.DockPaneCaptionFactory;
+            Extender.DockPaneFactory = from.DockPaneFactory;
+            Extender.DockPaneSplitterControlFactory = from.DockPaneSplitterControlFactory;
+            Extender.DockPaneStripFactory = from.DockPaneStripFactory;
+            Extender.DockWindowFactory = from.DockWindowFactory;
+            Extender.FloatWindowFactory = from.FloatWindowFactory;
+            Extender.PaneIndicatorFactory = from.PaneIndicatorFactory;
+            Extender.PanelIndicatorFactory = from.PanelIndicatorFactory;
+            Extender.WindowSplitterControlFactory = from.WindowSplitterControlFactory;
+        }
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CIM.Tests
+{
+    /// <summary>
+    /// Starts the program once for all tests as Program.Main does: a MainForm run on its own UI
+    /// thread, whose Load runs MainSystem.InitSystem.
+    /// </summary>
+    public class ProgramFixture
+    {
+        public MainForm Form { get; }
+        public HostLink Host { get; private set; }
+
+        public ProgramFixture()
+        {
+            var ready = new ManualResetEventSlim();
+            MainForm form = null;
+            var ui = new Thread(() =>
+            {
+                form = new MainForm();
+                form.Shown += (s, e) => ready.Set();
+                Application.Run(form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            if (!ready.Wait(60000)) throw new TimeoutException("The main window did not open");
+            Form = form;
+        }
+
+        /// <summary>A selected host link, made once and made again after a test drops it.</summary>
+        public HostLink ConnectHost()
+        {
+            if (Host == null || !Host.IsOpen)
+            {
+                Host = new HostLink(HostGem.Instance.connectionConfig.hostPort);
+                WaitUntil(() => HostGem.Instance.SystemRemote);
+            }
+            Host.Clear();
+            return Host;
+        }
+
+        public T Ui<T>(Func<T> func) => (T)Form.Invoke(func);
+
+        public void Ui(Action action) => Form.Invoke(action);
+
+        public static void WaitUntil(Func<bool> condition, int milliseconds = 10000)
+        {
+            var end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end) throw new TimeoutException("Condition not met in time");
+                Thread.Sleep(50);
+            }
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            var field = owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return (T)field.GetValue(owner);
+        }
+
+        /// <summary>Clicks a button of a form on the UI thread without waiting for it.</summary>
+        public void Click(object owner, string buttonName)
+        {
+            var button = Field<Button>(owner, buttonName);
+            Form.BeginInvoke(new Action(button.PerformClick));
+        }
+
+        /// <summary>Waits for a message box, returns its text and answers it.</summary>
+        public string AnswerMessageBox(DialogResult answer = DialogResult.OK)
+        {
+            Form box = null;
+            WaitUntil(() => (box = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox")))) != null);
+            string text = Ui(() => string.Join(" ", AllControls(box).Select(c => c.Text)));
+            Ui(() => { box.DialogResult = answer; box.Close(); });
+            return text;
+        }
+
+        private static IEnumerable<Control> AllControls(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (var grandChild in AllControls(child)) yield return grandChild;
+            }
+        }
+    }
+
+    [CollectionDefinition("Program")]
+    public class ProgramCollection : ICollectionFixture<ProgramFixture>
+    {
+    }
+}
