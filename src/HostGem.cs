@@ -96,7 +96,7 @@ namespace CIM
             SetPassiveMode(connectionConfig.hostPort, ((GemVar<ushort>)m_ecidSessionID).Data.Value, (int)((GemVar<uint>)m_ecidHsmsLinkTestInterval).Data.Value);
             if (!Open()) throw new Exception("fail to open HSMS with PaasiveMode");
 
-            // Terminal messages from the host are received here, and ReceiveS10F3 takes no action.
+            // Terminal messages from the host are received here and shown to the operator.
             TerminalMessageReceived += ReceiveS10F3;
 
             // The stored constants, reports and event links are loaded after Open, so messages
@@ -1571,6 +1571,8 @@ namespace CIM
         #region S10Fxx
         private void ReceiveS10F3(TerminalMessage obj)
         {
+            MainSystem.TerminalMsgForm.PopupTerminalMsg(obj.TID.ToString(), obj.Text);
+            MasterPLC.Instance.Booth.WriteTerminalMsg(obj.TID, obj.Text);
         }
         #endregion
 

@@ -64,6 +64,7 @@ namespace CIM
         public static OutputForm OutputForm { get; private set; } = new OutputForm();
 
         public static HostGemForm HostGemForm { get; private set; } = new HostGemForm();
+        public static TerminalMsgForm TerminalMsgForm { get; private set; } = new TerminalMsgForm();
         public static BoothForm BoothForm { get; set; }
 
         public static EFEMPIOForm EFEMPIOForm { get; set; }

@@ -58,15 +58,12 @@ namespace CIM
 
         public void InsertRecipe()
         {
-            // PPID must be unique among loaded recipes; the check only covers the manager's list,
-            // and this method does not add the recipe to it.
+            // PPID must be unique among loaded recipes; the check only covers the manager's list.
             if (RecipeManager.Instance.Recipes.Exists(x => x.PPID == PPID))
                 throw new Exception("중복된 Recipe PPID[" + PPID + "]");
 
             Dictionary<string, object> values = new Dictionary<string, object>();
-            // The key column is written as Recipe here, while loading and the filter both use
-            // PPID.
-            values["Recipe"] = PPID;
+            values["PPID"] = PPID;
             values["Explanation"] = Explanation;
 
             values["MotorSpeed"] = MotorSpeed;
@@ -79,6 +76,7 @@ namespace CIM
             values["AK01_Temperature"] = AK01_Temperature;
 
             DataBase.Instance.Insert("Recipe", values);
+            RecipeManager.Instance.Recipes.Add(this);
 
             // Host change codes used here: 1 after insert, 2 after update, 3 after delete.
             HostGem.Instance.ReportPPChanged(PPID, 1);

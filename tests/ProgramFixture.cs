@@ -50,6 +50,24 @@ namespace CIM.Tests
 
         public void Ui(Action action) => Form.Invoke(action);
 
+        /// <summary>Reads words of the PLC stand-in's device memory.</summary>
+        public static ZaionIO.MemoryMap ReadPlc(int address, int words)
+        {
+            var map = new ZaionIO.MemoryMap();
+            map.InitToWordMap(0, 168, address, words);
+            MasterPLC.Instance.MelsecEthernet.ReadWordBatch(new List<ZaionIO.MemoryMap> { map });
+            return map;
+        }
+
+        /// <summary>Writes one word of the PLC stand-in's device memory, as the PLC or robot would.</summary>
+        public static void WritePlc(int address, int value)
+        {
+            var map = new ZaionIO.MemoryMap();
+            map.InitToWordMap(0, 168, address, 1);
+            map.SetWord(0, value);
+            MasterPLC.Instance.MelsecEthernet.WriteWord(map);
+        }
+
         public static void WaitUntil(Func<bool> condition, int milliseconds = 10000)
         {
             var end = DateTime.Now.AddMilliseconds(milliseconds);

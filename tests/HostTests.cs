@@ -1,0 +1,219 @@
+using System.Linq;
+using Semi.Gem.State;
+using Semi.Secs.Items;
+using Xunit;
+
+namespace CIM.Tests
+{
+    /// <summary>The host's jobs over a real HSMS link to the running program.</summary>
+    [Collection("Program")]
+    public class HostTests
+    {
+        private readonly ProgramFixture _program;
+        private readonly HostLink _host;
+
+        public HostTests(ProgramFixture program)
+        {
+            _program = program;
+            _host = program.ConnectHost();
+        }
+
+        private static eControlState State => HostGem.Instance.svidControlState.Data.Value;
+
+        private static DataList Params(params string[] nameValues)
+        {
+            var list = new DataList();
+            for (int i = 0; i < nameValues.Length; i += 2)
+                list.Add(new DataList { new DataItemASCII(nameValues[i]), new DataItemASCII(nameValues[i + 1]) });
+            return list;
+        }
+
+        private byte RemoteCommand(string rcmd, params string[] nameValues)
+        {
+            var reply = _host.Request(2, 41, new DataList { new DataItemASCII(rcmd), Params(nameValues) });
+            Assert.Equal(42, reply.Function);
+            return reply.Data.GetValuet<byte>(0);
+        }
+
+        [Fact]
+        public void LinkSelectGoesOnlineRemoteAndLostLinkGoesHostOffline()
+        {
+            var light = MainSystem.TopForm.flpCommunication.Controls.OfType<Communication>().Single();
+            var before = light.Image;
+            Assert.Equal(eControlState.OnlineRemote, State);
+
+            foreach (int function in new[] { 1, 13 })
+            {
+                var reply = _host.Request(1, function, new DataList());
+                var mdln = function == 1 ? reply.Data : reply.Data[1];
+                Assert.Equal("DEVSTRIP", mdln[0].GetString());
+                Assert.False(string.IsNullOrEmpty(mdln[1].GetString()));
+            }
+            Assert.NotSame(before, light.Image);
+
+            _host.Dispose();
+            ProgramFixture.WaitUntil(() => State == eControlState.HostOffline);
+            _program.ConnectHost();
+        }
+
+        [Fact]
+        public void OfflineAndOnlineRequestsAnswerByControlState()
+        {
+            Assert.Equal(2, _host.Request(1, 17, new DataList()).Data.GetValuet<byte>(0));
+
+            Assert.Equal(0, _host.Request(1, 15, new DataList()).Data.GetValuet<byte>(0));
+            Assert.Equal(eControlState.HostOffline, State);
+            Assert.Equal((byte)eControlState.HostOffline, _host.WaitEvent(1001)[0].GetValuet<byte>(0));
+            Assert.Equal(2, _host.Request(1, 15, new DataList()).Data.GetValuet<byte>(0));
+
+            MainSystem.Instance.ProcessControlState(eControlState.OnlineLocal);
+            Assert.Equal(1, _host.Request(1, 15, new DataList()).Data.GetValuet<byte>(0));
+            Assert.Equal(1, _host.Request(1, 17, new DataList()).Data.GetValuet<byte>(0));
+            Assert.Equal(eControlState.OnlineLocal, State);
+
+            MainSystem.Instance.ProcessControlState(eControlState.HostOffline);
+            Assert.Equal(0, _host.Request(1, 17, new DataList()).Data.GetValuet<byte>(0));
+            Assert.Equal(eControlState.OnlineRemote, State);
+            _host.WaitEvent(1003);
+        }
+
+        [Fact]
+        public void RemoteCommandsReachThePlcAndCheckStateAndParameters()
+        {
+            var booth = MasterPLC.Instance.Booth;
+
+            Assert.Equal(0, RemoteCommand("PAUSE"));
+            ProgramFixture.WaitUntil(() => booth.RxIsPuase && !booth.TxPause);
+            Assert.Equal(0, RemoteCommand("RESUME"));
+            ProgramFixture.WaitUntil(() => !booth.RxIsPuase && !booth.TxResume);
+
+            Assert.Equal(0, RemoteCommand("BUZZER", "SIGNAL", "On"));
+            ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1401, 1).GetBit6(0));
+            Assert.Equal(0, RemoteCommand("BUZZER", "SIGNAL", "Off"));
+            ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1401, 1).GetBit7(0));
+
+            Assert.Equal(0, RemoteCommand("SIGNAL_TOWER", "COLOR", "Red", "STATE", "Blink"));
+            ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1451, 1).GetWord(0) == 2 && ProgramFixture.ReadPlc(1401, 1).GetBit5(0));
+
+            Assert.Equal(0, RemoteCommand("PPSELECT", "PPID", "RCP02"));
+            ProgramFixture.WaitUntil(() => booth.RxPPID == "RCP02");
+            Assert.Equal("RCP02", _host.WaitEvent(1072)[0].GetString());
+
+            Assert.Equal(3, RemoteCommand("BUZZER"));
+            Assert.Equal(3, RemoteCommand("SIGNAL_TOWER", "COLOR", "Red"));
+            Assert.Equal(3, RemoteCommand("PPSELECT"));
+            Assert.Equal(2, RemoteCommand("PPSELECT", "PPID", "NOPE"));
+            Assert.Equal(1, RemoteCommand("JUMP"));
+
+            var s2f50 = _host.Request(2, 49, new DataList { new DataItemUInt32(1), new DataItemASCII(""), new DataItemASCII("JUMP"), new DataList() });
+            Assert.Equal(1, s2f50.Data.GetValuet<byte>(0));
+
+            Assert.Equal(0, RemoteCommand("LOCAL"));
+            Assert.Equal(eControlState.OnlineLocal, State);
+            Assert.Equal(2, RemoteCommand("PAUSE"));
+            Assert.Equal(2, RemoteCommand("LOCAL"));
+            s2f50 = _host.Request(2, 49, new DataList { new DataItemUInt32(1), new DataItemASCII(""), new DataItemASCII("JUMP"), new DataList() });
+            Assert.Equal(2, s2f50.Data.GetValuet<byte>(0));
+            Assert.Equal(0, RemoteCommand("REMOTE"));
+            Assert.Equal(eControlState.OnlineRemote, State);
+        }
+
+        [Fact]
+        public void PPSelectIsRefusedWithGlassOnATrack()
+        {
+            var track = MasterPLC.Instance.Tracks[3];
+            track.WriteString(0, "GLASS-X");
+            ProgramFixture.WaitUntil(() => track.RxGlassId == "GLASS-X");
+            try
+            {
+                Assert.Equal(2, RemoteCommand("PPSELECT", "PPID", "RCP01"));
+            }
+            finally
+            {
+                track.WriteString(0, "\0\0\0\0\0\0\0\0");
+                ProgramFixture.WaitUntil(() => track.RxGlassId == "");
+            }
+        }
+
+        private static DataList Body(params string[] values)
+        {
+            var parameters = new DataList();
+            foreach (var value in values) parameters.Add(new DataList { new DataItemASCII(value) });
+            return new DataList { new DataList { new DataItemASCII(""), parameters } };
+        }
+
+        [Fact]
+        public void RecipesAreListedDownloadedUploadedAndDeleted()
+        {
+            var list = _host.Request(7, 19, new DataList());
+            Assert.Contains("RCP01", ((DataList)list.Data).Select(x => x.GetString()));
+
+            var s7f24 = _host.Request(7, 23, new DataList { new DataItemASCII("NEW1"), new DataItemASCII("DEVSTRIP"), new DataItemASCII("1"), Body("110", "90", "26.5", "31", "5", "6", "7", "81.5") });
+            Assert.Equal(0, s7f24.Data.GetValuet<byte>(0));
+            var changed = _host.WaitEvent(1071);
+            Assert.Equal("NEW1", changed[0].GetString());
+            Assert.Equal(1, changed[1].GetValuet<int>(0));
+            Assert.Single(DataBase.Instance.Select("Recipe", "PPID = 'NEW1'"));
+            list = _host.Request(7, 19, new DataList());
+            Assert.Contains("NEW1", ((DataList)list.Data).Select(x => x.GetString()));
+
+            var s7f26 = _host.Request(7, 25, new DataItemASCII("NEW1"));
+            var modules = (DataList)s7f26.Data[3][0][1];
+            Assert.Equal("110", modules[0][1][0][1].GetString());
+            Assert.Equal("81.5", modules[2][1][0][1].GetString());
+            Assert.Equal(0, ((DataList)_host.Request(7, 25, new DataItemASCII("NONE")).Data[3]).Count);
+
+            var bad = _host.Request(7, 23, new DataList { new DataItemASCII("BAD1"), new DataItemASCII("DEVSTRIP"), new DataItemASCII("1"), Body("fast") });
+            Assert.Equal(9, bad.Stream);
+            Assert.Equal(7, bad.Function);
+            Assert.Null(RecipeManager.Instance.SearchRecipe("BAD1"));
+
+            Assert.Equal(0, _host.Request(7, 1, new DataList { new DataItemASCII("NEW1"), new DataItemUInt32(10) }).Data.GetValuet<byte>(0));
+            Assert.Equal(1, _host.Request(7, 1, new DataList { new DataItemASCII("NONE"), new DataItemUInt32(10) }).Data.GetValuet<byte>(0));
+            Assert.Equal(3, _host.Request(7, 1, new DataList { new DataItemASCII(new string('P', 65)), new DataItemUInt32(10) }).Data.GetValuet<byte>(0));
+
+            Assert.Equal(4, _host.Request(7, 17, new DataList { new DataItemASCII("NEW1"), new DataItemASCII("NONE") }).Data.GetValuet<byte>(0));
+            Assert.Equal(1, _host.Request(7, 17, new DataList { new DataItemASCII(MasterPLC.Instance.Booth.RxPPID) }).Data.GetValuet<byte>(0));
+            Assert.Equal(0, _host.Request(7, 17, new DataList { new DataItemASCII("NEW1") }).Data.GetValuet<byte>(0));
+            Assert.Null(RecipeManager.Instance.SearchRecipe("NEW1"));
+            Assert.Empty(DataBase.Instance.Select("Recipe", "PPID = 'NEW1'"));
+        }
+
+        [Fact]
+        public void ConstantChangeIsStoredAndReported()
+        {
+            var reply = _host.Request(2, 15, new DataList { new DataList { new DataItemUInt32(3), new DataItemUInt32(30) } });
+            Assert.Equal(0, reply.Data.GetValuet<byte>(0));
+            Assert.Equal(30u, HostGem.Instance.m_ecidT3Timeout.Data.Value);
+            var report = _host.WaitEvent(1015);
+            Assert.Equal(3u, report[0].GetValuet<uint>(0));
+            Assert.Equal("T3", report[1].GetString());
+        }
+
+        [Fact]
+        public void StateChangeAndAlarmsAreReported()
+        {
+            ProgramFixture.WritePlc(1000, 3);
+            var state = _host.WaitEvent(1051);
+            Assert.Equal(3, state[0].GetValuet<int>(0));
+
+            _program.Ui(() => MainSystem.alarm.IsSet = true);
+            var s5f1 = _host.WaitFor(m => m.Stream == 5 && m.Function == 1);
+            Assert.Equal(0x80, s5f1.Data.GetValuet<byte>(0) & 0x80);
+            Assert.Equal(2u, _host.WaitEvent(1031)[2].GetValuet<uint>(0));
+            _program.Ui(() => MainSystem.alarm.IsSet = false);
+            Assert.Equal(0, _host.WaitFor(m => m.Stream == 5 && m.Function == 1).Data.GetValuet<byte>(0) & 0x80);
+            _host.WaitEvent(1032);
+        }
+
+        [Fact]
+        public void TerminalMessageIsShownToTheOperator()
+        {
+            var reply = _host.Request(10, 3, new DataList { new DataItemBinary(7), new DataItemASCII("Check DEV01 tank") });
+            Assert.Equal(0, reply.Data.GetValuet<byte>(0));
+            ProgramFixture.WaitUntil(() => _program.Ui(() => MainSystem.TerminalMsgForm.Visible));
+            ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1409, 40).GetString(0, 40) == "Check DEV01 tank");
+            Assert.Equal(7, ProgramFixture.ReadPlc(1408, 1).GetWord(0));
+        }
+    }
+}
