@@ -74,16 +74,16 @@ namespace CIM
                 rxPPID.Value = booth.RxPPID;
                 rxMotorSpeed.Value = booth.MotorSpeed.ToString();
                 rxDEV01MixingTankConcentration.Value = booth.MixingTankConcentration.ToString();
-                rxDEV01MixingTankSupplyFlowRate.Value = booth.MotorSpeed.ToString();
-                rxDEV01MixingTankFlowRate.Value = booth.MotorSpeed.ToString();
-                rxDEV01StorageTankConductivity.Value = booth.MotorSpeed.ToString();
-                rxDEV01StorageTankConcentration.Value = booth.MotorSpeed.ToString();
-                rxDEV01StorageTankTemperature.Value = booth.MotorSpeed.ToString();
-                rxDEV01Na2CO3TankConcentration.Value = booth.MotorSpeed.ToString();
-                rxDEV01Na2CO3TankTemperature.Value = booth.MotorSpeed.ToString();
-                rxDEV01DevelopZoneUpPressure.Value = booth.MotorSpeed.ToString();
-                rxDEV01DevelopZoneDownPressure.Value = booth.MotorSpeed.ToString();
-                rxAK01Temperature.Value = booth.MotorSpeed.ToString();
+                rxDEV01MixingTankSupplyFlowRate.Value = booth.MixingTankSupplyFlowRate.ToString();
+                rxDEV01MixingTankFlowRate.Value = booth.MixingTankFlowRate.ToString();
+                rxDEV01StorageTankConductivity.Value = booth.StorageTankConductivity.ToString();
+                rxDEV01StorageTankConcentration.Value = booth.StorageTankConcentration.ToString();
+                rxDEV01StorageTankTemperature.Value = booth.StorageTankTemperature.ToString();
+                rxDEV01Na2CO3TankConcentration.Value = booth.Na2CO3TankConcentration.ToString();
+                rxDEV01Na2CO3TankTemperature.Value = booth.Na2CO3TankTemperature.ToString();
+                rxDEV01DevelopZoneUpPressure.Value = booth.DevelopZoneUpPressure.ToString();
+                rxDEV01DevelopZoneDownPressure.Value = booth.DevelopZoneDownPressure.ToString();
+                rxAK01Temperature.Value = booth.Temperature.ToString();
 
 
                 txYear.Value = booth.TxYear.ToString();

@@ -96,7 +96,9 @@ namespace CIM.Tests
         {
             Form box = null;
             WaitUntil(() => (box = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox")))) != null);
-            string text = Ui(() => string.Join(" ", AllControls(box).Select(c => c.Text)));
+            // Mono's message box draws its text itself and keeps it in a field.
+            var textField = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            string text = Ui(() => textField?.GetValue(box) as string ?? string.Join(" ", AllControls(box).Select(c => c.Text)));
             Ui(() => { box.DialogResult = answer; box.Close(); });
             return text;
         }

@@ -1,0 +1,189 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace CIM.Tests
+{
+    /// <summary>Booth and tracks against the PLC stand-in, with the program playing the PLC side.</summary>
+    [Collection("Program")]
+    public class PlcTests
+    {
+        private readonly ProgramFixture _program;
+        private readonly Booth _booth = MasterPLC.Instance.Booth;
+
+        public PlcTests(ProgramFixture program) { _program = program; }
+
+        private static void WriteText(int address, int words, string text)
+        {
+            var map = new ZaionIO.MemoryMap();
+            map.InitToWordMap(0, 168, address, words);
+            map.SetString(0, words, text);
+            MasterPLC.Instance.MelsecEthernet.WriteWord(map);
+        }
+
+        [Fact]
+        public void BoothMemoryIsParsedAndShownAndPauseButtonFlipsIt()
+        {
+            ProgramFixture.WritePlc(1000 + 2 + 5, 1 << 3);
+            ProgramFixture.WritePlc(1134, 1234);
+            ProgramFixture.WritePlc(1146, 25);
+            WriteText(1102, 32, "RCP02");
+            ProgramFixture.WaitUntil(() => _booth.AlarmStatus[5 * 16 + 3] && _booth.RxPPID == "RCP02" && _booth.MotorSpeed == 1234);
+            Assert.Equal(1, _booth.AlarmSetCount);
+            Assert.Equal(1234f, HostGem.Instance.m_svidPV_MotorSpeed.Data.Value);
+            Assert.Equal(25f, HostGem.Instance.m_svidDEV01_PV_StorageTank_Temperature.Data.Value);
+            ProgramFixture.WritePlc(1007, 0);
+
+            _program.Click(MainSystem.RightForm, "btnBooth");
+            ProgramFixture.WaitUntil(() => _program.Ui(() => MainSystem.BoothForm?.Visible == true));
+            var form = MainSystem.BoothForm;
+            ProgramFixture.WaitUntil(() => _program.Ui(() => ProgramFixture.Field<ValueCtl>(form, "rxDEV01StorageTankTemperature").Value) == "25");
+            Assert.Equal("1234", _program.Ui(() => ProgramFixture.Field<ValueCtl>(form, "rxMotorSpeed").Value));
+            Assert.Equal("RCP02", _program.Ui(() => ProgramFixture.Field<ValueCtl>(form, "rxPPID").Value));
+            _program.Ui(() => form.Close());
+
+            bool paused = _booth.RxIsPuase;
+            _program.Click(MainSystem.BottomForm, "btnEqpState");
+            ProgramFixture.WaitUntil(() => _booth.RxIsPuase != paused);
+            ProgramFixture.WaitUntil(() => (_booth.RxEqpState == eEqpState.Maintenance) == _booth.RxIsPuase);
+            _program.Click(MainSystem.BottomForm, "btnEqpState");
+            ProgramFixture.WaitUntil(() => _booth.RxIsPuase == paused);
+        }
+
+        [Fact]
+        public void BoothCommandsWriteTheirWordsBeforeTheirRequestBits()
+        {
+            for (int address = 1449; address <= 1451; address++) ProgramFixture.WritePlc(address, 0);
+            ProgramFixture.WritePlc(1401, 0);
+
+            var pink = new Command(CommandType.SignalTower);
+            pink.Values["COLOR"] = "Pink";
+            pink.Values["STATE"] = "On";
+            _booth.AddCommand(pink);
+            var dim = new Command(CommandType.SignalTower);
+            dim.Values["COLOR"] = "Green";
+            dim.Values["STATE"] = "Dim";
+            _booth.AddCommand(dim);
+            var green = new Command(CommandType.SignalTower);
+            green.Values["COLOR"] = "Yellow";
+            green.Values["STATE"] = "On";
+            _booth.AddCommand(green);
+            ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1401, 1).GetBit5(0));
+            var lamps = ProgramFixture.ReadPlc(1449, 3);
+            Assert.Equal(new[] { 0, 1, 0 }, new[] { lamps.GetWord(0), lamps.GetWord(1), lamps.GetWord(2) });
+
+            var efem = new Command(CommandType.EFEMPP);
+            efem.Values["SEQNO"] = 3;
+            efem.Values["PPID"] = "RCP01";
+            _booth.AddCommand(efem);
+            ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1468, 32).GetString(0, 32) == "RCP01");
+            ProgramFixture.WaitUntil(() => _booth.TxEFEMPPID == "RCP01");
+
+            var select = new Command(CommandType.PPSelect);
+            select.Values["PPID"] = "RCP01";
+            _booth.AddCommand(select);
+            ProgramFixture.WaitUntil(() => _booth.RxPPID == "RCP01" && !_booth.TxPPIDSet && !_booth.RxPPIDSetOK);
+
+            var clear = new Command(CommandType.EFEMPP);
+            clear.Values["SEQNO"] = 0;
+            clear.Values["PPID"] = "";
+            _booth.AddCommand(clear);
+            ProgramFixture.WaitUntil(() => _booth.TxEFEMPPID == "");
+        }
+
+        private void PortInit()
+        {
+            _program.Click(MainSystem.LayoutForm, "btnPortInit");
+            ProgramFixture.WaitUntil(() => MasterPLC.Instance.Tracks.All(t => t.RxGlassId == "" && !t.contain && t.trackSetp == Track.eTrackStep.none), 20000);
+        }
+
+        [Fact]
+        public void LoadedGlassFlowsTrackByTrackToOP01WithItsReports()
+        {
+            var host = _program.ConnectHost();
+            var tracks = MasterPLC.Instance.Tracks;
+            PortInit();
+
+            try
+            {
+                FlowToOP01(host, tracks);
+            }
+            finally
+            {
+                PortInit();
+            }
+        }
+
+        private void FlowToOP01(HostLink host, System.Collections.Generic.List<Track> tracks)
+        {
+            _program.Click(MainSystem.LayoutForm, "btnIP01LoadCarrier");
+            ProgramFixture.WaitUntil(() => tracks[0].RxGlassId == "glassid");
+            _program.Click(MainSystem.LayoutForm, "btnIP01ContainStep");
+            ProgramFixture.WaitUntil(() => tracks[15].RxGlassId == "glassid" && tracks[15].trackSetp == Track.eTrackStep.occupied, 120000);
+
+            Assert.Equal("IP01", host.WaitEvent(1311)[0].GetString());
+            foreach (var track in tracks)
+            {
+                var start = host.WaitEvent(1101);
+                Assert.Equal(track.UnitId, start[0].GetString());
+                Assert.Equal("glassid", start[1].GetString());
+                Assert.Equal("ppid", start[2].GetString());
+            }
+            var process = host.WaitEvent(1401);
+            Assert.Equal("DEV01", process[0].GetString());
+            Assert.Equal(10, ((Semi.Secs.Items.DataList)process[2]).Count);
+            Assert.Equal("1", process[2][0].GetString());
+            foreach (var ceid in new uint[] { 1102, 1201, 1202 }) host.WaitEvent(ceid);
+
+            Assert.Equal("glassid", HostGem.Instance.m_svidOP01_GlassID.Data.Value);
+            Assert.Equal("", HostGem.Instance.m_svidDEV01_GlassID.Data.Value);
+            ProgramFixture.WaitUntil(() => tracks.Take(15).All(t => ProgramFixture.ReadPlc(2000 + tracks.IndexOf(t) * 200 + 180, 2).GetDWord(0) == 0));
+
+            var hover = typeof(Track).GetMethod("TrackCtl_MouseHover", BindingFlags.Instance | BindingFlags.NonPublic);
+            var control = ProgramFixture.Field<ZaionCtl.TrackCtl>(tracks[15], "_trackCtl");
+            _program.Ui(() => hover.Invoke(tracks[15], new object[] { control, EventArgs.Empty }));
+            Assert.Contains("GlassId = glassid", _program.Ui(() => MainSystem.LayoutForm.LayoutToolTip.GetToolTip(control)));
+
+            string log = File.ReadAllText(Path.Combine("Log", "System", $"System_{DateTime.Now:yyyyMMdd}.log"));
+            Assert.Contains("RS05,Normal,eTrackStep,moduleEnd", log);
+        }
+
+        [Fact]
+        public void TrackFormShowsTheTrackAndItsButtonsActOnIt()
+        {
+            var host = _program.ConnectHost();
+            var track = MasterPLC.Instance.Tracks[15];
+            PortInit();
+            var open = typeof(Track).GetMethod("OnClickPort", BindingFlags.Instance | BindingFlags.NonPublic);
+            _program.Ui(() => open.Invoke(track, new object[] { null, null }));
+            var form = ProgramFixture.Field<TrackForm>(track, "_form");
+
+            _program.Click(form, "btnScrap");
+            Assert.Contains("Scrap Fail", _program.AnswerMessageBox());
+
+            _program.Click(form, "btnContain");
+            ProgramFixture.WaitUntil(() => track.contain);
+            ProgramFixture.WaitUntil(() => _program.Ui(() => ProgramFixture.Field<ValueCtl>(form, "rxContain").Value) == "ON");
+            WriteText(5000, 16, "SCRAP-1");
+            ProgramFixture.WaitUntil(() => _program.Ui(() => ProgramFixture.Field<ValueCtl>(form, "rxGlassId").Value) == "SCRAP-1");
+
+            using (var efem = new EfemClient())
+            {
+                _program.Click(form, "btnScrap");
+                Assert.Contains("SCRAP-1", _program.AnswerMessageBox(DialogResult.Yes));
+                Assert.Equal("SCRAP-1", (string)efem.WaitFor("GLASS_SCRAP_NOTIFY_REQUEST")["GLASS_INFO"]["GLASS_ID"]);
+                Assert.Equal("SCRAP-1", host.WaitEvent(1321)[1].GetString());
+            }
+            ProgramFixture.WaitUntil(() => track.RxGlassId == "" && !track.contain);
+
+            _program.Click(form, "btnContain");
+            ProgramFixture.WaitUntil(() => track.contain);
+            _program.Click(form, "btnTrackInit");
+            ProgramFixture.WaitUntil(() => !track.contain);
+            _program.Ui(() => form.Close());
+        }
+    }
+}
