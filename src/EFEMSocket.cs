@@ -509,7 +509,8 @@ namespace CIM
                     LogError("Receive", ex.Message);
                 }
 
-                this.recvBuff.Clear();
+                // Only this frame is consumed; frames that came in the same read stay for the loop.
+                this.recvBuff.RemoveRange(0, endIdx + 1);
             }
         }
 

@@ -80,6 +80,10 @@ namespace CIM
             this.btnCreate = new System.Windows.Forms.Button();
             this.btnPPIDModify = new System.Windows.Forms.Button();
             this.btnPPIDDel = new System.Windows.Forms.Button();
+            this.btnSendGlassData = new System.Windows.Forms.Button();
+            this.btnSendGlassScrap = new System.Windows.Forms.Button();
+            this.btnSendPPID = new System.Windows.Forms.Button();
+            this.btnSendEqpStateInfo = new System.Windows.Forms.Button();
             this.txtGlassID = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.txtPIOStop = new System.Windows.Forms.TextBox();
@@ -691,6 +695,46 @@ namespace CIM
             this.btnPPIDDel.UseVisualStyleBackColor = true;
             this.btnPPIDDel.Click += new System.EventHandler(this.btnPPIDDel_Click);
             // 
+            // btnSendGlassData
+            // 
+            this.btnSendGlassData.Location = new System.Drawing.Point(1075, 290);
+            this.btnSendGlassData.Name = "btnSendGlassData";
+            this.btnSendGlassData.Size = new System.Drawing.Size(105, 23);
+            this.btnSendGlassData.TabIndex = 100;
+            this.btnSendGlassData.Text = "Send GlassData";
+            this.btnSendGlassData.UseVisualStyleBackColor = true;
+            this.btnSendGlassData.Click += new System.EventHandler(this.btnSendGlassData_Click);
+            // 
+            // btnSendGlassScrap
+            // 
+            this.btnSendGlassScrap.Location = new System.Drawing.Point(1075, 320);
+            this.btnSendGlassScrap.Name = "btnSendGlassScrap";
+            this.btnSendGlassScrap.Size = new System.Drawing.Size(105, 23);
+            this.btnSendGlassScrap.TabIndex = 101;
+            this.btnSendGlassScrap.Text = "Send GlassScrap";
+            this.btnSendGlassScrap.UseVisualStyleBackColor = true;
+            this.btnSendGlassScrap.Click += new System.EventHandler(this.btnSendGlassScrap_Click);
+            // 
+            // btnSendPPID
+            // 
+            this.btnSendPPID.Location = new System.Drawing.Point(1075, 350);
+            this.btnSendPPID.Name = "btnSendPPID";
+            this.btnSendPPID.Size = new System.Drawing.Size(105, 23);
+            this.btnSendPPID.TabIndex = 102;
+            this.btnSendPPID.Text = "Send PPID List";
+            this.btnSendPPID.UseVisualStyleBackColor = true;
+            this.btnSendPPID.Click += new System.EventHandler(this.btnSendPPID_Click);
+            // 
+            // btnSendEqpStateInfo
+            // 
+            this.btnSendEqpStateInfo.Location = new System.Drawing.Point(1075, 380);
+            this.btnSendEqpStateInfo.Name = "btnSendEqpStateInfo";
+            this.btnSendEqpStateInfo.Size = new System.Drawing.Size(105, 23);
+            this.btnSendEqpStateInfo.TabIndex = 103;
+            this.btnSendEqpStateInfo.Text = "Send EqpState";
+            this.btnSendEqpStateInfo.UseVisualStyleBackColor = true;
+            this.btnSendEqpStateInfo.Click += new System.EventHandler(this.btnSendEqpStateInfo_Click);
+            // 
             // txtGlassID
             // 
             this.txtGlassID.Location = new System.Drawing.Point(57, 233);
@@ -738,6 +782,10 @@ namespace CIM
             this.Controls.Add(this.chbEnablePIO);
             this.Controls.Add(this.txtGlassID);
             this.Controls.Add(this.btnPPIDDel);
+            this.Controls.Add(this.btnSendGlassData);
+            this.Controls.Add(this.btnSendGlassScrap);
+            this.Controls.Add(this.btnSendPPID);
+            this.Controls.Add(this.btnSendEqpStateInfo);
             this.Controls.Add(this.btnPPIDModify);
             this.Controls.Add(this.btnCreate);
             this.Controls.Add(this.txtChangePPID);
@@ -837,6 +885,10 @@ namespace CIM
         private System.Windows.Forms.Button btnCreate;
         private System.Windows.Forms.Button btnPPIDModify;
         private System.Windows.Forms.Button btnPPIDDel;
+        private System.Windows.Forms.Button btnSendGlassData;
+        private System.Windows.Forms.Button btnSendGlassScrap;
+        private System.Windows.Forms.Button btnSendPPID;
+        private System.Windows.Forms.Button btnSendEqpStateInfo;
         private System.Windows.Forms.TextBox txtGlassID;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox txtPIOStop;

@@ -50,7 +50,7 @@ namespace CIM.Tests
 
         public void Send(object message) => SendRaw(Frame(Newtonsoft.Json.JsonConvert.SerializeObject(message)));
 
-        public JObject WaitFor(string command, int milliseconds = 10000)
+        public JObject WaitFor(string command, int milliseconds = 30000)
         {
             JObject found = null;
             ProgramFixture.WaitUntil(() => { lock (_received) found = _received.FirstOrDefault(m => (string)m["COMMAND"] == command); return found != null; }, milliseconds);

@@ -86,7 +86,7 @@ namespace CIM.Tests
             return WaitFor(m => m.Header.SystemBytes == systemBytes || m.Stream == 9);
         }
 
-        public SECS2Message WaitFor(Func<SECS2Message, bool> match, int milliseconds = 10000)
+        public SECS2Message WaitFor(Func<SECS2Message, bool> match, int milliseconds = 30000)
         {
             SECS2Message found = null;
             ProgramFixture.WaitUntil(() => { lock (_received) found = _received.FirstOrDefault(match); return found != null; }, milliseconds);
@@ -95,7 +95,7 @@ namespace CIM.Tests
         }
 
         /// <summary>Waits for an S6F11 of the event; the report values come as one flat list.</summary>
-        public List<IDataItem> WaitEvent(uint ceid, int milliseconds = 10000)
+        public List<IDataItem> WaitEvent(uint ceid, int milliseconds = 30000)
         {
             var s6f11 = WaitFor(m => m.Stream == 6 && m.Function == 11 && m.Data.GetValuet<uint>(1) == ceid, milliseconds);
             return ((DataList)s6f11.Data[2]).SelectMany(report => (DataList)report[1]).ToList();

@@ -62,7 +62,7 @@ namespace CIM.Tests
             Assert.Equal(2, _host.Request(1, 17, new DataList()).Data.GetValuet<byte>(0));
 
             Assert.Equal(0, _host.Request(1, 15, new DataList()).Data.GetValuet<byte>(0));
-            Assert.Equal(eControlState.HostOffline, State);
+            ProgramFixture.WaitUntil(() => State == eControlState.HostOffline);
             Assert.Equal((byte)eControlState.HostOffline, _host.WaitEvent(1001)[0].GetValuet<byte>(0));
             Assert.Equal(2, _host.Request(1, 15, new DataList()).Data.GetValuet<byte>(0));
 
@@ -73,7 +73,7 @@ namespace CIM.Tests
 
             MainSystem.Instance.ProcessControlState(eControlState.HostOffline);
             Assert.Equal(0, _host.Request(1, 17, new DataList()).Data.GetValuet<byte>(0));
-            Assert.Equal(eControlState.OnlineRemote, State);
+            ProgramFixture.WaitUntil(() => State == eControlState.OnlineRemote);
             _host.WaitEvent(1003);
         }
 

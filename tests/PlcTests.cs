@@ -94,18 +94,12 @@ namespace CIM.Tests
             ProgramFixture.WaitUntil(() => _booth.TxEFEMPPID == "");
         }
 
-        private void PortInit()
-        {
-            _program.Click(MainSystem.LayoutForm, "btnPortInit");
-            ProgramFixture.WaitUntil(() => MasterPLC.Instance.Tracks.All(t => t.RxGlassId == "" && !t.contain && t.trackSetp == Track.eTrackStep.none), 20000);
-        }
-
         [Fact]
         public void LoadedGlassFlowsTrackByTrackToOP01WithItsReports()
         {
             var host = _program.ConnectHost();
             var tracks = MasterPLC.Instance.Tracks;
-            PortInit();
+            _program.PortInit();
 
             try
             {
@@ -113,7 +107,7 @@ namespace CIM.Tests
             }
             finally
             {
-                PortInit();
+                _program.PortInit();
             }
         }
 
@@ -156,7 +150,7 @@ namespace CIM.Tests
         {
             var host = _program.ConnectHost();
             var track = MasterPLC.Instance.Tracks[15];
-            PortInit();
+            _program.PortInit();
             var open = typeof(Track).GetMethod("OnClickPort", BindingFlags.Instance | BindingFlags.NonPublic);
             _program.Ui(() => open.Invoke(track, new object[] { null, null }));
             var form = ProgramFixture.Field<TrackForm>(track, "_form");

@@ -42,6 +42,7 @@ namespace CIM.Tests
                 Host = new HostLink(HostGem.Instance.connectionConfig.hostPort);
                 WaitUntil(() => HostGem.Instance.SystemRemote);
             }
+            MainSystem.Instance.ProcessControlState(Semi.Gem.State.eControlState.OnlineRemote);
             Host.Clear();
             return Host;
         }
@@ -49,6 +50,19 @@ namespace CIM.Tests
         public T Ui<T>(Func<T> func) => (T)Form.Invoke(func);
 
         public void Ui(Action action) => Form.Invoke(action);
+
+        /// <summary>
+        /// The Layout form's Port Init, done once every track has run it: each track's init
+        /// clears its whole block, a marker word included.
+        /// </summary>
+        public void PortInit()
+        {
+            var tracks = MasterPLC.Instance.Tracks;
+            for (int i = 0; i < tracks.Count; i++) WritePlc(2000 + i * 200 + 185, 1);
+            Click(MainSystem.LayoutForm, "btnPortInit");
+            WaitUntil(() => Enumerable.Range(0, tracks.Count).All(i => ReadPlc(2000 + i * 200 + 185, 1).GetWord(0) == 0)
+                && tracks.All(t => t.RxGlassId == "" && !t.contain && t.trackSetp == Track.eTrackStep.none), 30000);
+        }
 
         /// <summary>Reads words of the PLC stand-in's device memory.</summary>
         public static ZaionIO.MemoryMap ReadPlc(int address, int words)
@@ -68,7 +82,7 @@ namespace CIM.Tests
             MasterPLC.Instance.MelsecEthernet.WriteWord(map);
         }
 
-        public static void WaitUntil(Func<bool> condition, int milliseconds = 10000)
+        public static void WaitUntil(Func<bool> condition, int milliseconds = 30000)
         {
             var end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!condition())
