@@ -37,7 +37,7 @@ namespace CIM
 
         private void btnOutput_Click(object sender, EventArgs e)
         {
-         
+            MainSystem.OutputForm.Show();
         }
 
         private void btnAlarmInfo_Click(object sender, EventArgs e)

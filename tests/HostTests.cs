@@ -95,9 +95,10 @@ namespace CIM.Tests
             Assert.Equal(0, RemoteCommand("SIGNAL_TOWER", "COLOR", "Red", "STATE", "Blink"));
             ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1451, 1).GetWord(0) == 2 && ProgramFixture.ReadPlc(1401, 1).GetBit5(0));
 
-            Assert.Equal(0, RemoteCommand("PPSELECT", "PPID", "RCP02"));
-            ProgramFixture.WaitUntil(() => booth.RxPPID == "RCP02");
-            Assert.Equal("RCP02", _host.WaitEvent(1072)[0].GetString());
+            string other = booth.RxPPID == "RCP02" ? "RCP01" : "RCP02";
+            Assert.Equal(0, RemoteCommand("PPSELECT", "PPID", other));
+            ProgramFixture.WaitUntil(() => booth.RxPPID == other);
+            Assert.Equal(other, _host.WaitEvent(1072)[0].GetString());
 
             Assert.Equal(3, RemoteCommand("BUZZER"));
             Assert.Equal(3, RemoteCommand("SIGNAL_TOWER", "COLOR", "Red"));

@@ -57,11 +57,16 @@ namespace CIM.Tests
         /// </summary>
         public void PortInit()
         {
+            // Glass that is still moving is held first, so no track copies it on after the init.
+            var trackingDisable = Field<CheckBox>(MainSystem.LayoutForm, "chbTrackingDisable");
+            Ui(() => trackingDisable.Checked = true);
+            Thread.Sleep(500);
             var tracks = MasterPLC.Instance.Tracks;
             for (int i = 0; i < tracks.Count; i++) WritePlc(2000 + i * 200 + 185, 1);
             Click(MainSystem.LayoutForm, "btnPortInit");
             WaitUntil(() => Enumerable.Range(0, tracks.Count).All(i => ReadPlc(2000 + i * 200 + 185, 1).GetWord(0) == 0)
                 && tracks.All(t => t.RxGlassId == "" && !t.contain && t.trackSetp == Track.eTrackStep.none), 30000);
+            Ui(() => trackingDisable.Checked = false);
         }
 
         /// <summary>Reads words of the PLC stand-in's device memory.</summary>
@@ -102,7 +107,14 @@ namespace CIM.Tests
         public void Click(object owner, string buttonName)
         {
             var button = Field<Button>(owner, buttonName);
-            Form.BeginInvoke(new Action(button.PerformClick));
+            Form.BeginInvoke(new Action(() =>
+            {
+                // As the operator would, bring the button's tab and docked form to the front.
+                for (Control c = button; c != null; c = c.Parent)
+                    if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+                (owner as WeifenLuo.WinFormsUI.Docking.DockContent)?.Show();
+                button.PerformClick();
+            }));
         }
 
         /// <summary>Waits for a message box, returns its text and answers it.</summary>
