@@ -1,6 +1,8 @@
 // Stand-in for a DockPanelSuite theme package (the themes of DockPanelSuite 3.1.1 are not served by
 // any registry, and the library shows no docked content without a theme): a theme made of the
-// library's own default parts, taken from a new DockPanel's default theme.
+// library's own default parts, taken from a new DockPanel's default theme. The default auto-hide
+// strip fills the whole panel and, under Mono, hides the docked windows below it; the program
+// auto-hides nothing, so the strip is kept hidden.
 using WeifenLuo.WinFormsUI.Docking;
 
 namespace DockTheme
@@ -18,7 +20,7 @@ namespace DockTheme
             PaintingService = defaults.PaintingService;
 
             var from = defaults.Extender;
-            Extender.AutoHideStripFactory = from.AutoHideStripFactory;
+            Extender.AutoHideStripFactory = new HiddenAutoHideStripFactory(from.AutoHideStripFactory);
             Extender.AutoHideWindowFactory = from.AutoHideWindowFactory;
             Extender.DockIndicatorFactory = from.DockIndicatorFactory;
             Extender.DockOutlineFactory = from.DockOutlineFactory;
@@ -31,6 +33,21 @@ namespace DockTheme
             Extender.PaneIndicatorFactory = from.PaneIndicatorFactory;
             Extender.PanelIndicatorFactory = from.PanelIndicatorFactory;
             Extender.WindowSplitterControlFactory = from.WindowSplitterControlFactory;
+        }
+    }
+
+    public class HiddenAutoHideStripFactory : DockPanelExtender.IAutoHideStripFactory
+    {
+        private readonly DockPanelExtender.IAutoHideStripFactory _factory;
+
+        public HiddenAutoHideStripFactory(DockPanelExtender.IAutoHideStripFactory factory) { _factory = factory; }
+
+        public AutoHideStripBase CreateAutoHideStrip(DockPanel panel)
+        {
+            var strip = _factory.CreateAutoHideStrip(panel);
+            strip.VisibleChanged += (s, e) => { if (strip.Visible) strip.Visible = false; };
+            strip.Visible = false;
+            return strip;
         }
     }
 }
