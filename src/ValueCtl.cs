@@ -18,7 +18,7 @@ namespace CIM
         public ValueCtl()
         {
             _lblName.Dock = DockStyle.Left;
-            _lblName.Width = 150;
+            Resize += (s, e) => _lblName.Width = Width / 2;
             _lblName.TextAlign = ContentAlignment.MiddleLeft;
             _lblValue.Dock = DockStyle.Fill;
             _lblValue.TextAlign = ContentAlignment.MiddleRight;
