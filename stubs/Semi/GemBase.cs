@@ -21,19 +21,13 @@ public enum eHCACK : byte
     Confirmed = 0,
     Command_does_not_exist = 1,
     Currently_not_able_to_execute = 2,
-    At_least_one_parameter_is_invalid = 3,
-    Confirmed_will_be_finished_later = 4,
-    Rejected_already_in_desired_condition = 5,
-    No_such_object_exists = 6
+    At_least_one_parameter_is_invalid = 3
 }
 
 /// <summary>Command parameter acknowledge (S2F42, S2F50).</summary>
 public enum eCPACK : byte
 {
-    No_Error = 0,
-    Parameter_name_does_not_exist = 1,
-    Illegal_value = 2,
-    Illegal_format = 3
+    No_Error = 0
 }
 
 namespace Semi.Gem.State

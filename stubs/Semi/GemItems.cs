@@ -250,15 +250,10 @@ namespace Semi.Gem.Item
         public List<CarrierActionError> ErrorList { get; } = new List<CarrierActionError>();
     }
 
-    /// <summary>Carrier action error codes (the first ones of SEMI E87).</summary>
+    /// <summary>Carrier action error codes (SEMI E87).</summary>
     public enum eErrorCode
     {
-        No_error = 0,
-        Unknown_object = 1,
-        Unknown_target_object_type = 2,
-        Unknown_object_instance = 3,
-        Unknown_attribute_name = 4,
-        Read_only_attribute_access_denied = 5
+        No_error = 0
     }
 }
 

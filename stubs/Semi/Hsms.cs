@@ -106,11 +106,8 @@ namespace Semi.Secs
         private int _systemBytes;
         private ushort _sessionId;
 
-        public int Port { get; private set; }
-
         public void Open(int port, ushort sessionId)
         {
-            Port = port;
             _sessionId = sessionId;
             _listener = new TcpListener(IPAddress.Any, port);
             _listener.Start();
