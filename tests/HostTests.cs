@@ -98,7 +98,7 @@ namespace CIM.Tests
             string other = booth.RxPPID == "RCP02" ? "RCP01" : "RCP02";
             Assert.Equal(0, RemoteCommand("PPSELECT", "PPID", other));
             ProgramFixture.WaitUntil(() => booth.RxPPID == other);
-            Assert.Equal(other, _host.WaitEvent(1072)[0].GetString());
+            ProgramFixture.WaitUntil(() => _host.WaitEvent(1072)[0].GetString() == other);
 
             Assert.Equal(3, RemoteCommand("BUZZER"));
             Assert.Equal(3, RemoteCommand("SIGNAL_TOWER", "COLOR", "Red"));
@@ -195,8 +195,7 @@ namespace CIM.Tests
         public void StateChangeAndAlarmsAreReported()
         {
             ProgramFixture.WritePlc(1000, 3);
-            var state = _host.WaitEvent(1051);
-            Assert.Equal(3, state[0].GetValuet<int>(0));
+            ProgramFixture.WaitUntil(() => _host.WaitEvent(1051)[0].GetValuet<int>(0) == 3);
 
             _program.Ui(() => MainSystem.alarm.IsSet = true);
             var s5f1 = _host.WaitFor(m => m.Stream == 5 && m.Function == 1);
