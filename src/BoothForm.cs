@@ -27,6 +27,7 @@ namespace CIM
             // is still shown. The direct call fills every control at once instead of waiting for
             // the next event.
             _booth.Refresh += Booth_Refresh;
+            FormClosed += (s, a) => _booth.Refresh -= Booth_Refresh;
             Booth_Refresh(_booth);
         }
 

@@ -291,8 +291,8 @@ namespace CIM
             MasterPLC.Instance.Tracks[0].WriteTrackInit(false);
         }
         public bool TrackingDisable { get { return chbTrackingDisable.Checked; } }
-        public bool IP01Disable { get { return chbTrackingDisable.Checked; } }
-        public bool OP01Disable { get { return chbTrackingDisable.Checked; } }
+        public bool IP01Disable { get { return chbIP01disable.Checked; } }
+        public bool OP01Disable { get { return chbOP01disable.Checked; } }
 
         private void btnIP01ContainStep_Click(object sender, EventArgs e)
         {

@@ -43,6 +43,7 @@ namespace CIM
             // Subscribe first and then paint once, so the window shows current values without
             // waiting for the next event.
             _track.Refresh += Track_Refresh;
+            FormClosed += (s, a) => _track.Refresh -= Track_Refresh;
             Track_Refresh(_track);
 
             txGlassLocOccAck.EditValue += Tx_EditValue;

@@ -92,6 +92,12 @@ namespace CIM.Tests
             Assert.Contains("Send,{\"COMMAND\":\"PPLIST_RESPONSE\"", log);
         }
 
+        private void UncheckOnLayout(string name)
+        {
+            var box = ProgramFixture.Field<System.Windows.Forms.CheckBox>(MainSystem.LayoutForm, name);
+            _program.Ui(() => box.Checked = false);
+        }
+
         private static void Robot(int word, int bit, bool on)
         {
             int address = 6000 + word;
@@ -114,6 +120,12 @@ namespace CIM.Tests
                     ProgramFixture.WaitUntil(() => _booth.RxPPID == "RCP01");
                     SetEfemPPID("RCP01");
                     Robot(1, 0, true);
+                    // "IP01 disable", checked at start, holds the handshake until the operator unchecks it.
+                    ProgramFixture.WaitUntil(() => _plc.TxIP01_Auto && _plc.RxIP01_Auto);
+                    ProgramFixture.WritePlc(1134, 77);
+                    ProgramFixture.WaitUntil(() => _booth.MotorSpeed == 77);
+                    Assert.Equal(PIOStep_IP01_Load.None, _plc._pioLoadStep);
+                    UncheckOnLayout("chbIP01disable");
                     ProgramFixture.WaitUntil(() => _plc.TxIP01_GlassDataRequest && _plc._pioLoadStep == PIOStep_IP01_Load.GlassDataReportOnCheck);
                     efem.Send(GlassReport("LOAD-1"));
                     Robot(1, 2, true);
@@ -152,6 +164,7 @@ namespace CIM.Tests
             {
                 using (var efem = new EfemClient())
                 {
+                    UncheckOnLayout("chbOP01disable");
                     op01.WriteIP01LoadCarrier("G-OUT", "RCP01", 1, "CAR1", "LOT1", 3, 5, 5, "PROD", 0, "N");
                     ProgramFixture.WaitUntil(() => op01.contain && op01.trackSetp == Track.eTrackStep.occupied);
                     Robot(3, 0, true);

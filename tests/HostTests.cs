@@ -181,14 +181,14 @@ namespace CIM.Tests
         }
 
         [Fact]
-        public void ConstantChangeIsStoredAndReported()
+        public void ConstantChangeIsReportedAndAnUnknownConstantChangesNothing()
         {
-            var reply = _host.Request(2, 15, new DataList { new DataList { new DataItemUInt32(3), new DataItemUInt32(30) } });
-            Assert.Equal(0, reply.Data.GetValuet<byte>(0));
-            Assert.Equal(30u, HostGem.Instance.m_ecidT3Timeout.Data.Value);
+            _host.Request(2, 15, new DataList { new DataList { new DataItemUInt32(3), new DataItemUInt32(31) }, new DataList { new DataItemUInt32(999), new DataItemUInt32(1) } });
+            _host.Request(2, 15, new DataList { new DataList { new DataItemUInt32(3), new DataItemUInt32(30) } });
             var report = _host.WaitEvent(1015);
             Assert.Equal(3u, report[0].GetValuet<uint>(0));
             Assert.Equal("T3", report[1].GetString());
+            Assert.Equal(30u, report[2].GetValuet<uint>(0));
         }
 
         [Fact]

@@ -43,14 +43,17 @@ namespace CIM.Tests
             ProgramFixture.WaitUntil(() => _program.Ui(() => ProgramFixture.Field<ValueCtl>(form, "rxDEV01StorageTankTemperature").Value) == "25");
             Assert.Equal("1234", _program.Ui(() => ProgramFixture.Field<ValueCtl>(form, "rxMotorSpeed").Value));
             Assert.Equal("RCP02", _program.Ui(() => ProgramFixture.Field<ValueCtl>(form, "rxPPID").Value));
-            _program.Ui(() => form.Close());
+            _program.Click(form, "btnClose");
+            ProgramFixture.WaitUntil(() => MainSystem.BoothForm == null);
 
+            int errors = ProgramFixture.SystemErrors();
             bool paused = _booth.RxIsPuase;
             _program.Click(MainSystem.BottomForm, "btnEqpState");
             ProgramFixture.WaitUntil(() => _booth.RxIsPuase != paused);
             ProgramFixture.WaitUntil(() => (_booth.RxEqpState == eEqpState.Maintenance) == _booth.RxIsPuase);
             _program.Click(MainSystem.BottomForm, "btnEqpState");
             ProgramFixture.WaitUntil(() => _booth.RxIsPuase == paused);
+            Assert.Equal(errors, ProgramFixture.SystemErrors());
         }
 
         [Fact]
@@ -113,6 +116,10 @@ namespace CIM.Tests
 
         private void FlowToOP01(HostLink host, System.Collections.Generic.List<Track> tracks)
         {
+            // A closed track window no longer listens: the scans that move the glass over it run whole.
+            _program.Click(_program.OpenTrack(tracks[15]), "btnClose");
+            ProgramFixture.WaitUntil(() => ProgramFixture.Field<TrackForm>(tracks[15], "_form") == null);
+            int errors = ProgramFixture.SystemErrors();
             _program.Click(MainSystem.LayoutForm, "btnIP01LoadCarrier");
             ProgramFixture.WaitUntil(() => tracks[0].RxGlassId == "glassid");
             _program.Click(MainSystem.LayoutForm, "btnIP01ContainStep");
@@ -143,6 +150,7 @@ namespace CIM.Tests
 
             string log = File.ReadAllText(Path.Combine("Log", "System", $"System_{DateTime.Now:yyyyMMdd}.log"));
             Assert.Contains("RS05,Normal,eTrackStep,moduleEnd", log);
+            Assert.Equal(errors, ProgramFixture.SystemErrors());
         }
 
         [Fact]
@@ -151,9 +159,7 @@ namespace CIM.Tests
             var host = _program.ConnectHost();
             var track = MasterPLC.Instance.Tracks[15];
             _program.PortInit();
-            var open = typeof(Track).GetMethod("OnClickPort", BindingFlags.Instance | BindingFlags.NonPublic);
-            _program.Ui(() => open.Invoke(track, new object[] { null, null }));
-            var form = ProgramFixture.Field<TrackForm>(track, "_form");
+            var form = _program.OpenTrack(track);
 
             _program.Click(form, "btnScrap");
             Assert.Contains("Scrap Fail", _program.AnswerMessageBox());
@@ -177,7 +183,7 @@ namespace CIM.Tests
             ProgramFixture.WaitUntil(() => track.contain);
             _program.Click(form, "btnTrackInit");
             ProgramFixture.WaitUntil(() => !track.contain);
-            _program.Ui(() => form.Close());
+            _program.Click(form, "btnClose");
         }
     }
 }

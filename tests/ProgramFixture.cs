@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -68,6 +69,19 @@ namespace CIM.Tests
                 && tracks.All(t => t.RxGlassId == "" && !t.contain && t.trackSetp == Track.eTrackStep.none), 30000);
             Ui(() => trackingDisable.Checked = false);
         }
+
+        /// <summary>Clicks a track of the layout, as the operator does, and returns its window.</summary>
+        public TrackForm OpenTrack(Track track)
+        {
+            var control = Field<ZaionCtl.TrackCtl>(track, "_trackCtl");
+            var onMouseClick = typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            Ui(() => onMouseClick.Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) }));
+            return Field<TrackForm>(track, "_form");
+        }
+
+        /// <summary>The error lines of today's System log, such as those of a failed PLC scan.</summary>
+        public static int SystemErrors()
+            => File.ReadAllLines(Path.Combine("Log", "System", $"System_{DateTime.Now:yyyyMMdd}.log")).Count(line => line.Contains(",System,Error,"));
 
         /// <summary>Reads words of the PLC stand-in's device memory.</summary>
         public static ZaionIO.MemoryMap ReadPlc(int address, int words)

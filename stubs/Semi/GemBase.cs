@@ -289,14 +289,14 @@ namespace Semi.Gem
                 case 1015: ReceiveS1F15(reply); return true;
                 case 1017: ReceiveS1F17(reply); return true;
                 case 2015:
-                    foreach (var pair in (DataList)data)
-                    {
-                        var ecid = m_listGemECID.FirstOrDefault(x => x.GetID().Value == pair.GetValuet<uint>(0));
-                        ecid?.SetValue(pair[1]);
-                    }
-                    reply.SetData(new DataItemBinary(0));
+                    var ecids = ((DataList)data).Select(pair => m_listGemECID.FirstOrDefault(x => x.GetID().Value == pair.GetValuet<uint>(0))).ToList();
+                    // EAC 1 (a constant does not exist) when any ECID is unknown: nothing is stored.
+                    bool known = !ecids.Contains(null);
+                    if (known)
+                        for (int i = 0; i < ecids.Count; i++) ecids[i].SetValue(data[i][1]);
+                    reply.SetData(new DataItemBinary(known ? (byte)0 : (byte)1));
                     PostMessage(reply);
-                    OnEquipmentConstantChanged((DataList)data);
+                    if (known) OnEquipmentConstantChanged((DataList)data);
                     return true;
                 case 2041:
                     ReceiveS2F41(reply, new RemoteCommandArgs { RCmd = data[0].GetString(), Param = (DataList)data[1] });

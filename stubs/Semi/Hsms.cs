@@ -190,8 +190,8 @@ namespace Semi.Secs
                         return;
                     case 2: case 4: case 6: case 7:
                         break;
-                    default:
-                        SendControl(header, 7, 2);
+                    default: // reject.req, reason 1: SType not supported
+                        SendControl(header, 7, 1);
                         break;
                 }
             }
