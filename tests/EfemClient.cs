@@ -58,8 +58,6 @@ namespace CIM.Tests
             return found;
         }
 
-        public int Count { get { lock (_received) return _received.Count; } }
-
         public void Dispose()
         {
             _client.Close();

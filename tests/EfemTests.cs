@@ -82,8 +82,8 @@ namespace CIM.Tests
                 efem.Send(new { COMMAND = "LOAD_RESPONSE_STAGE_NO", STAGENO = 1 });
                 efem.Send(new { COMMAND = "UNLOAD_RESPONSE_STAGE_NO", STAGENO = 1 });
                 efem.Send(new { COMMAND = "GLASS_SCRAP_NOTIFY_REQUEST", GLASS_INFO = new { GLASS_ID = "S1" } });
-                System.Threading.Thread.Sleep(500);
-                Assert.Equal(0, efem.Count);
+                efem.Send(new { COMMAND = "MANUAL_START_REQUEST" });
+                efem.WaitFor("MANUAL_START_RESPONSE");
             }
 
             string log = File.ReadAllText(Path.Combine("Log", "EFEM", $"EFEM_{DateTime.Now:yyyyMMdd}.log"));
@@ -122,8 +122,7 @@ namespace CIM.Tests
                     Robot(1, 0, true);
                     // "IP01 disable", checked at start, holds the handshake until the operator unchecks it.
                     ProgramFixture.WaitUntil(() => _plc.TxIP01_Auto && _plc.RxIP01_Auto);
-                    ProgramFixture.WritePlc(1134, 77);
-                    ProgramFixture.WaitUntil(() => _booth.MotorSpeed == 77);
+                    ProgramFixture.WaitScan();
                     Assert.Equal(PIOStep_IP01_Load.None, _plc._pioLoadStep);
                     UncheckOnLayout("chbIP01disable");
                     ProgramFixture.WaitUntil(() => _plc.TxIP01_GlassDataRequest && _plc._pioLoadStep == PIOStep_IP01_Load.GlassDataReportOnCheck);

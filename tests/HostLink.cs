@@ -86,6 +86,17 @@ namespace CIM.Tests
             return WaitFor(m => m.Header.SystemBytes == systemBytes || m.Stream == 9);
         }
 
+        /// <summary>Sends an S2F41 with [name, value] parameters and returns its HCACK.</summary>
+        public byte RemoteCommand(string rcmd, params string[] nameValues)
+        {
+            var parameters = new DataList();
+            for (int i = 0; i < nameValues.Length; i += 2)
+                parameters.Add(new DataList { new DataItemASCII(nameValues[i]), new DataItemASCII(nameValues[i + 1]) });
+            var reply = Request(2, 41, new DataList { new DataItemASCII(rcmd), parameters });
+            if (reply.Function != 42) throw new InvalidOperationException($"S{reply.Stream}F{reply.Function} in reply to S2F41");
+            return reply.Data.GetValuet<byte>(0);
+        }
+
         public SECS2Message WaitFor(Func<SECS2Message, bool> match, int milliseconds = 30000)
         {
             SECS2Message found = null;

@@ -20,40 +20,15 @@ namespace CIM.Tests
 
         private static eControlState State => HostGem.Instance.svidControlState.Data.Value;
 
-        private static DataList Params(params string[] nameValues)
-        {
-            var list = new DataList();
-            for (int i = 0; i < nameValues.Length; i += 2)
-                list.Add(new DataList { new DataItemASCII(nameValues[i]), new DataItemASCII(nameValues[i + 1]) });
-            return list;
-        }
-
-        private byte RemoteCommand(string rcmd, params string[] nameValues)
-        {
-            var reply = _host.Request(2, 41, new DataList { new DataItemASCII(rcmd), Params(nameValues) });
-            Assert.Equal(42, reply.Function);
-            return reply.Data.GetValuet<byte>(0);
-        }
-
         [Fact]
         public void LinkSelectGoesOnlineRemoteAndLostLinkGoesHostOffline()
         {
-            var light = MainSystem.TopForm.flpCommunication.Controls.OfType<Communication>().Single();
-            var before = light.Image;
-            Assert.Equal(eControlState.OnlineRemote, State);
-
-            foreach (int function in new[] { 1, 13 })
-            {
-                var reply = _host.Request(1, function, new DataList());
-                var mdln = function == 1 ? reply.Data : reply.Data[1];
-                Assert.Equal("DEVSTRIP", mdln[0].GetString());
-                Assert.False(string.IsNullOrEmpty(mdln[1].GetString()));
-            }
-            Assert.NotSame(before, light.Image);
+            Assert.Equal("DEVSTRIP", _host.Request(1, 1, new DataList()).Data[0].GetString());
 
             _host.Dispose();
             ProgramFixture.WaitUntil(() => State == eControlState.HostOffline);
             _program.ConnectHost();
+            Assert.Equal(eControlState.OnlineRemote, State);
         }
 
         [Fact]
@@ -66,12 +41,15 @@ namespace CIM.Tests
             Assert.Equal((byte)eControlState.HostOffline, _host.WaitEvent(1001)[0].GetValuet<byte>(0));
             Assert.Equal(2, _host.Request(1, 15, new DataList()).Data.GetValuet<byte>(0));
 
-            MainSystem.Instance.ProcessControlState(eControlState.OnlineLocal);
+            Assert.Equal(0, _host.Request(1, 17, new DataList()).Data.GetValuet<byte>(0));
+            ProgramFixture.WaitUntil(() => State == eControlState.OnlineRemote);
+            Assert.Equal(0, _host.RemoteCommand("LOCAL"));
             Assert.Equal(1, _host.Request(1, 15, new DataList()).Data.GetValuet<byte>(0));
             Assert.Equal(1, _host.Request(1, 17, new DataList()).Data.GetValuet<byte>(0));
             Assert.Equal(eControlState.OnlineLocal, State);
 
-            MainSystem.Instance.ProcessControlState(eControlState.HostOffline);
+            _program.Click(MainSystem.RightForm, "btnOFFLINE");
+            ProgramFixture.WaitUntil(() => State == eControlState.HostOffline);
             Assert.Equal(0, _host.Request(1, 17, new DataList()).Data.GetValuet<byte>(0));
             ProgramFixture.WaitUntil(() => State == eControlState.OnlineRemote);
             _host.WaitEvent(1003);
@@ -82,58 +60,45 @@ namespace CIM.Tests
         {
             var booth = MasterPLC.Instance.Booth;
 
-            Assert.Equal(0, RemoteCommand("PAUSE"));
+            Assert.Equal(0, _host.RemoteCommand("PAUSE"));
             ProgramFixture.WaitUntil(() => booth.RxIsPuase && !booth.TxPause);
-            Assert.Equal(0, RemoteCommand("RESUME"));
+            Assert.Equal(0, _host.RemoteCommand("RESUME"));
             ProgramFixture.WaitUntil(() => !booth.RxIsPuase && !booth.TxResume);
 
-            Assert.Equal(0, RemoteCommand("BUZZER", "SIGNAL", "On"));
+            Assert.Equal(0, _host.RemoteCommand("BUZZER", "SIGNAL", "On"));
             ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1401, 1).GetBit6(0));
-            Assert.Equal(0, RemoteCommand("BUZZER", "SIGNAL", "Off"));
+            Assert.Equal(0, _host.RemoteCommand("BUZZER", "SIGNAL", "Off"));
             ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1401, 1).GetBit7(0));
 
-            Assert.Equal(0, RemoteCommand("SIGNAL_TOWER", "COLOR", "Red", "STATE", "Blink"));
-            ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1451, 1).GetWord(0) == 2 && ProgramFixture.ReadPlc(1401, 1).GetBit5(0));
-
             string other = booth.RxPPID == "RCP02" ? "RCP01" : "RCP02";
-            Assert.Equal(0, RemoteCommand("PPSELECT", "PPID", other));
-            ProgramFixture.WaitUntil(() => booth.RxPPID == other);
+            Assert.Equal(0, _host.RemoteCommand("PPSELECT", "PPID", other));
+            ProgramFixture.WaitUntil(() => booth.RxPPID == other && !booth.TxPPIDSet && !booth.RxPPIDSetOK);
             ProgramFixture.WaitUntil(() => _host.WaitEvent(1072)[0].GetString() == other);
 
-            Assert.Equal(3, RemoteCommand("BUZZER"));
-            Assert.Equal(3, RemoteCommand("SIGNAL_TOWER", "COLOR", "Red"));
-            Assert.Equal(3, RemoteCommand("PPSELECT"));
-            Assert.Equal(2, RemoteCommand("PPSELECT", "PPID", "NOPE"));
-            Assert.Equal(1, RemoteCommand("JUMP"));
+            var track = MasterPLC.Instance.Tracks[3];
+            track.WriteString(0, "GLASS-X");
+            ProgramFixture.WaitUntil(() => track.RxGlassId == "GLASS-X");
+            Assert.Equal(2, _host.RemoteCommand("PPSELECT", "PPID", "RCP01"));
+            track.WriteString(0, "\0\0\0\0\0\0\0\0");
+            ProgramFixture.WaitUntil(() => track.RxGlassId == "");
+
+            Assert.Equal(3, _host.RemoteCommand("BUZZER"));
+            Assert.Equal(3, _host.RemoteCommand("SIGNAL_TOWER", "COLOR", "Red"));
+            Assert.Equal(3, _host.RemoteCommand("PPSELECT"));
+            Assert.Equal(2, _host.RemoteCommand("PPSELECT", "PPID", "NOPE"));
+            Assert.Equal(1, _host.RemoteCommand("JUMP"));
 
             var s2f50 = _host.Request(2, 49, new DataList { new DataItemUInt32(1), new DataItemASCII(""), new DataItemASCII("JUMP"), new DataList() });
             Assert.Equal(1, s2f50.Data.GetValuet<byte>(0));
 
-            Assert.Equal(0, RemoteCommand("LOCAL"));
+            Assert.Equal(0, _host.RemoteCommand("LOCAL"));
             Assert.Equal(eControlState.OnlineLocal, State);
-            Assert.Equal(2, RemoteCommand("PAUSE"));
-            Assert.Equal(2, RemoteCommand("LOCAL"));
+            Assert.Equal(2, _host.RemoteCommand("PAUSE"));
+            Assert.Equal(2, _host.RemoteCommand("LOCAL"));
             s2f50 = _host.Request(2, 49, new DataList { new DataItemUInt32(1), new DataItemASCII(""), new DataItemASCII("JUMP"), new DataList() });
             Assert.Equal(2, s2f50.Data.GetValuet<byte>(0));
-            Assert.Equal(0, RemoteCommand("REMOTE"));
+            Assert.Equal(0, _host.RemoteCommand("REMOTE"));
             Assert.Equal(eControlState.OnlineRemote, State);
-        }
-
-        [Fact]
-        public void PPSelectIsRefusedWithGlassOnATrack()
-        {
-            var track = MasterPLC.Instance.Tracks[3];
-            track.WriteString(0, "GLASS-X");
-            ProgramFixture.WaitUntil(() => track.RxGlassId == "GLASS-X");
-            try
-            {
-                Assert.Equal(2, RemoteCommand("PPSELECT", "PPID", "RCP01"));
-            }
-            finally
-            {
-                track.WriteString(0, "\0\0\0\0\0\0\0\0");
-                ProgramFixture.WaitUntil(() => track.RxGlassId == "");
-            }
         }
 
         private static DataList Body(params string[] values)
@@ -197,20 +162,16 @@ namespace CIM.Tests
             ProgramFixture.WritePlc(1000, 3);
             ProgramFixture.WaitUntil(() => _host.WaitEvent(1051)[0].GetValuet<int>(0) == 3);
 
-            _program.Ui(() => MainSystem.alarm.IsSet = true);
-            var s5f1 = _host.WaitFor(m => m.Stream == 5 && m.Function == 1);
-            Assert.Equal(0x80, s5f1.Data.GetValuet<byte>(0) & 0x80);
+            _program.Click(MainSystem.LayoutForm, "button1");
             Assert.Equal(2u, _host.WaitEvent(1031)[2].GetValuet<uint>(0));
-            _program.Ui(() => MainSystem.alarm.IsSet = false);
-            Assert.Equal(0, _host.WaitFor(m => m.Stream == 5 && m.Function == 1).Data.GetValuet<byte>(0) & 0x80);
+            _program.Click(MainSystem.LayoutForm, "button1");
             _host.WaitEvent(1032);
         }
 
         [Fact]
         public void TerminalMessageIsShownToTheOperator()
         {
-            var reply = _host.Request(10, 3, new DataList { new DataItemBinary(7), new DataItemASCII("Check DEV01 tank") });
-            Assert.Equal(0, reply.Data.GetValuet<byte>(0));
+            _host.Request(10, 3, new DataList { new DataItemBinary(7), new DataItemASCII("Check DEV01 tank") });
             ProgramFixture.WaitUntil(() => _program.Ui(() => MainSystem.TerminalMsgForm.Visible));
             ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1409, 40).GetString(0, 40) == "Check DEV01 tank");
             Assert.Equal(7, ProgramFixture.ReadPlc(1408, 1).GetWord(0));

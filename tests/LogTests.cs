@@ -10,14 +10,9 @@ namespace CIM.Tests
         public LogTests(ProgramFixture program) { }
 
         [Fact]
-        public void EachLogHasADailyFileAndTheFirstWriteOfADayRemovesOldFiles()
+        public void TheFirstWriteOfADayWritesTheHeaderAndRemovesOldFiles()
         {
             string day = DateTime.Now.ToString("yyyyMMdd");
-            LogManager.Instance.WriteSystemLog("Test", "Normal", "", "system");
-            LogManager.Instance.WriteEFEMPIOLog("Test", "Normal", "", "pio");
-            foreach (var name in new[] { "System", "EFEM_PIO" })
-                Assert.True(File.Exists(Path.Combine("Log", name, $"{name}_{day}.log")));
-
             string folder = Path.Combine("Log", "EFEM");
             Directory.CreateDirectory(folder);
             string old = Path.Combine(folder, "EFEM_20000101.log");

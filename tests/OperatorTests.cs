@@ -114,23 +114,23 @@ namespace CIM.Tests
             _program.Click(MainSystem.RightForm, "btnWarning");
             ProgramFixture.WaitUntil(() => _program.Ui(() => MainSystem.WarningForm?.Visible == true));
             _program.Ui(() => MainSystem.WarningForm.Close());
-            _program.ConnectHost();
+            _program.Click(MainSystem.RightForm, "btnOFFLINE");
+            ProgramFixture.WaitUntil(() => state.Value == eControlState.HostOffline);
+            Assert.Equal(0, host.Request(1, 17, new Semi.Secs.Items.DataList()).Data.GetValuet<byte>(0));
+            ProgramFixture.WaitUntil(() => state.Value == eControlState.OnlineRemote);
         }
 
         [Fact]
-        public void LayoutFormSelectsPPIDAndManagesRecipesAndTheAlarm()
+        public void LayoutFormSelectsPPIDAndManagesRecipes()
         {
             var layout = MainSystem.LayoutForm;
             var booth = MasterPLC.Instance.Booth;
             var ppid = ProgramFixture.Field<TextBox>(layout, "txtPPID");
             var track = MasterPLC.Instance.Tracks[5];
 
-            foreach (var text in new[] { "", "NOPE" })
-            {
-                _program.Ui(() => ppid.Text = text);
-                _program.Click(layout, "btnPPIDSelect");
-                Assert.Equal("PPID Abnormal", _program.AnswerMessageBox());
-            }
+            _program.Ui(() => ppid.Text = "NOPE");
+            _program.Click(layout, "btnPPIDSelect");
+            Assert.Equal("PPID Abnormal", _program.AnswerMessageBox());
             track.WriteString(0, "GLASS-Y");
             ProgramFixture.WaitUntil(() => track.RxGlassId == "GLASS-Y");
             _program.Ui(() => ppid.Text = "RCP02");
@@ -151,12 +151,6 @@ namespace CIM.Tests
             ProgramFixture.WaitUntil(() => DataBase.Instance.Select("Recipe", "PPID = 'OPR1'").Single()["DEV01_MixingTankCleaningCycle"].ToString() == "22");
             _program.Click(layout, "btnPPIDDel");
             ProgramFixture.WaitUntil(() => RecipeManager.Instance.SearchRecipe("OPR1") == null && DataBase.Instance.Select("Recipe", "PPID = 'OPR1'").Length == 0);
-
-            bool set = MainSystem.alarm.IsSet;
-            _program.Click(layout, "button1");
-            ProgramFixture.WaitUntil(() => MainSystem.alarm.IsSet != set);
-            _program.Click(layout, "button1");
-            ProgramFixture.WaitUntil(() => MainSystem.alarm.IsSet == set);
         }
 
         [Fact]

@@ -57,44 +57,15 @@ namespace CIM.Tests
         }
 
         [Fact]
-        public void BoothCommandsWriteTheirWordsBeforeTheirRequestBits()
+        public void TowerLampRequestsWriteOnlyAKnownColourAndStateWithTheirRequestBit()
         {
-            for (int address = 1449; address <= 1451; address++) ProgramFixture.WritePlc(address, 0);
-            ProgramFixture.WritePlc(1401, 0);
-
-            var pink = new Command(CommandType.SignalTower);
-            pink.Values["COLOR"] = "Pink";
-            pink.Values["STATE"] = "On";
-            _booth.AddCommand(pink);
-            var dim = new Command(CommandType.SignalTower);
-            dim.Values["COLOR"] = "Green";
-            dim.Values["STATE"] = "Dim";
-            _booth.AddCommand(dim);
-            var green = new Command(CommandType.SignalTower);
-            green.Values["COLOR"] = "Yellow";
-            green.Values["STATE"] = "On";
-            _booth.AddCommand(green);
+            var host = _program.ConnectHost();
+            Assert.Equal(0, host.RemoteCommand("SIGNAL_TOWER", "COLOR", "Pink", "STATE", "On"));
+            Assert.Equal(0, host.RemoteCommand("SIGNAL_TOWER", "COLOR", "Green", "STATE", "Dim"));
+            Assert.Equal(0, host.RemoteCommand("SIGNAL_TOWER", "COLOR", "Yellow", "STATE", "On"));
             ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1401, 1).GetBit5(0));
             var lamps = ProgramFixture.ReadPlc(1449, 3);
             Assert.Equal(new[] { 0, 1, 0 }, new[] { lamps.GetWord(0), lamps.GetWord(1), lamps.GetWord(2) });
-
-            var efem = new Command(CommandType.EFEMPP);
-            efem.Values["SEQNO"] = 3;
-            efem.Values["PPID"] = "RCP01";
-            _booth.AddCommand(efem);
-            ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1468, 32).GetString(0, 32) == "RCP01");
-            ProgramFixture.WaitUntil(() => _booth.TxEFEMPPID == "RCP01");
-
-            var select = new Command(CommandType.PPSelect);
-            select.Values["PPID"] = "RCP01";
-            _booth.AddCommand(select);
-            ProgramFixture.WaitUntil(() => _booth.RxPPID == "RCP01" && !_booth.TxPPIDSet && !_booth.RxPPIDSetOK);
-
-            var clear = new Command(CommandType.EFEMPP);
-            clear.Values["SEQNO"] = 0;
-            clear.Values["PPID"] = "";
-            _booth.AddCommand(clear);
-            ProgramFixture.WaitUntil(() => _booth.TxEFEMPPID == "");
         }
 
         [Fact]

@@ -10,8 +10,8 @@ using Xunit;
 namespace CIM.Tests
 {
     /// <summary>
-    /// Starts the program once for all tests as Program.Main does: a MainForm run on its own UI
-    /// thread, whose Load runs MainSystem.InitSystem.
+    /// Starts the program once for all tests through its entry point, Program.Main, on an STA
+    /// thread, from the shipped database and with no logs of an earlier run.
     /// </summary>
     public class ProgramFixture
     {
@@ -20,30 +20,28 @@ namespace CIM.Tests
 
         public ProgramFixture()
         {
-            var ready = new ManualResetEventSlim();
-            MainForm form = null;
-            var ui = new Thread(() =>
-            {
-                form = new MainForm();
-                form.Shown += (s, e) => ready.Set();
-                Application.Run(form);
-            });
+            if (Directory.Exists("Log")) Directory.Delete("Log", true);
+            File.Copy(Path.Combine("Shipped", "CIM_DB.xml"), "CIM_DB.xml", true);
+            var ui = new Thread(() => typeof(MainForm).Assembly.EntryPoint.Invoke(null, null));
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
-            if (!ready.Wait(60000)) throw new TimeoutException("The main window did not open");
+            // MainSystem makes its forms when first used, so the UI thread must use it first. The
+            // auto-logout filter is made at the end of Load; the message loop runs after it.
+            MainForm form = null;
+            WaitUntil(() => (form = Application.OpenForms.OfType<MainForm>().FirstOrDefault())?.m_msgFilter != null, 60000);
             Form = form;
+            WaitUntil(() => Ui(() => Form.Visible), 60000);
         }
 
-        /// <summary>A selected host link, made once and made again after a test drops it.</summary>
+        /// <summary>
+        /// A selected host link, made once and made again after a test drops it; the select's
+        /// S1F1/S1F2 brings OnlineRemote, and each test that leaves it comes back to it.
+        /// </summary>
         public HostLink ConnectHost()
         {
-            if (Host == null || !Host.IsOpen)
-            {
-                Host = new HostLink(HostGem.Instance.connectionConfig.hostPort);
-                WaitUntil(() => HostGem.Instance.SystemRemote);
-            }
-            MainSystem.Instance.ProcessControlState(Semi.Gem.State.eControlState.OnlineRemote);
+            if (Host == null || !Host.IsOpen) Host = new HostLink(HostGem.Instance.connectionConfig.hostPort);
+            WaitUntil(() => HostGem.Instance.SystemRemote);
             Host.Clear();
             return Host;
         }
@@ -61,7 +59,7 @@ namespace CIM.Tests
             // Glass that is still moving is held first, so no track copies it on after the init.
             var trackingDisable = Field<CheckBox>(MainSystem.LayoutForm, "chbTrackingDisable");
             Ui(() => trackingDisable.Checked = true);
-            Thread.Sleep(500);
+            WaitScan();
             var tracks = MasterPLC.Instance.Tracks;
             for (int i = 0; i < tracks.Count; i++) WritePlc(2000 + i * 200 + 185, 1);
             Click(MainSystem.LayoutForm, "btnPortInit");
@@ -82,6 +80,14 @@ namespace CIM.Tests
         /// <summary>The error lines of today's System log, such as those of a failed PLC scan.</summary>
         public static int SystemErrors()
             => File.ReadAllLines(Path.Combine("Log", "System", $"System_{DateTime.Now:yyyyMMdd}.log")).Count(line => line.Contains(",System,Error,"));
+
+        /// <summary>Waits until the PLC scan under way is over: a booth word written now is parsed by a later one.</summary>
+        public static void WaitScan()
+        {
+            int speed = (int)MasterPLC.Instance.Booth.MotorSpeed + 1;
+            WritePlc(1134, speed);
+            WaitUntil(() => MasterPLC.Instance.Booth.MotorSpeed == speed);
+        }
 
         /// <summary>Reads words of the PLC stand-in's device memory.</summary>
         public static ZaionIO.MemoryMap ReadPlc(int address, int words)

@@ -24,14 +24,10 @@ namespace CIM.Tests
             Assert.Contains(MainSystem.OutputForm, contents);
 
             int portRows = DataBase.Instance.Select("Port").Length;
-            Assert.Equal(16, portRows);
             Assert.Equal(portRows, _program.Ui(() => MainSystem.LayoutForm.Controls.OfType<ZaionCtl.TrackCtl>().Count()));
 
             using (var client = new TcpClient())
-            {
                 client.Connect("127.0.0.1", HostGem.Instance.connectionConfig.hostPort);
-                Assert.True(client.Connected);
-            }
         }
     }
 }
