@@ -56,11 +56,18 @@ namespace CIM.Tests
         /// </summary>
         public void PortInit()
         {
-            // Glass that is still moving is held first, so no track copies it on after the init.
+            // Glass that is still moving is held first, so no track copies it on after the init,
+            // and each track's step runs on until it rests: the init must not meet one midway.
             var trackingDisable = Field<CheckBox>(MainSystem.LayoutForm, "chbTrackingDisable");
             Ui(() => trackingDisable.Checked = true);
-            WaitScan();
             var tracks = MasterPLC.Instance.Tracks;
+            Track.eTrackStep[] steps;
+            do
+            {
+                steps = tracks.Select(t => t.trackSetp).ToArray();
+                WaitScan();
+                WaitScan();
+            } while (!steps.SequenceEqual(tracks.Select(t => t.trackSetp)));
             for (int i = 0; i < tracks.Count; i++) WritePlc(2000 + i * 200 + 185, 1);
             Click(MainSystem.LayoutForm, "btnPortInit");
             WaitUntil(() => Enumerable.Range(0, tracks.Count).All(i => ReadPlc(2000 + i * 200 + 185, 1).GetWord(0) == 0)
