@@ -25,8 +25,6 @@ namespace CIM
 
         public static T ConvertValue<T>(object value)
         {
-            if (value is T t) return t;
-            if (typeof(T) == typeof(string)) return (T)(object)value?.ToString();
             return (T)Convert.ChangeType(value, typeof(T));
         }
 

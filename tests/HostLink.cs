@@ -112,11 +112,6 @@ namespace CIM.Tests
             return ((DataList)s6f11.Data[2]).SelectMany(report => (DataList)report[1]).ToList();
         }
 
-        public bool HasEvent(uint ceid)
-        {
-            lock (_received) return _received.Any(m => m.Stream == 6 && m.Function == 11 && m.Data.GetValuet<uint>(1) == ceid);
-        }
-
         public void Clear()
         {
             lock (_received) _received.Clear();

@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -25,8 +24,8 @@ namespace CIM.Tests
 
         private void LogIn(LoginForm login, string id, string password)
         {
-            _program.Ui(() => { login.txtID.Text = id; login.txtPassword.Text = password; });
-            _program.Form.BeginInvoke(new Action(login.btnLogin.PerformClick));
+            _program.Ui(() => { ProgramFixture.Field<TextBox>(login, "txtID").Text = id; ProgramFixture.Field<TextBox>(login, "txtPassword").Text = password; });
+            _program.Click(login, "btnLogin");
         }
 
         private string LoginButtonText => _program.Ui(() => ProgramFixture.Field<ZaionCtl.GlassButton>(MainSystem.RightForm, "btnLogin").Text.Trim());

@@ -151,18 +151,9 @@ namespace CIM.Tests
             WaitUntil(() => (box = Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox")))) != null);
             // Mono's message box draws its text itself and keeps it in a field.
             var textField = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            string text = Ui(() => textField?.GetValue(box) as string ?? string.Join(" ", AllControls(box).Select(c => c.Text)));
+            string text = Ui(() => (string)textField.GetValue(box));
             Ui(() => { box.DialogResult = answer; box.Close(); });
             return text;
-        }
-
-        private static IEnumerable<Control> AllControls(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (var grandChild in AllControls(child)) yield return grandChild;
-            }
         }
     }
 

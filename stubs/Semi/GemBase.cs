@@ -36,7 +36,6 @@ namespace Semi.Gem.State
     public enum eControlState : byte
     {
         EquipmentOffline = 1,
-        AttemptOnline = 2,
         HostOffline = 3,
         OnlineLocal = 4,
         OnlineRemote = 5
@@ -144,10 +143,6 @@ namespace Semi.Gem
             try
             {
                 m_hsmsLib.DataMessageReceived += OnDataMessage;
-                m_hsmsLib.ConnectionStateChanged += (prev, next) =>
-                {
-                    if (next == GemHSMSConnectState.NotConnected) CommLightError();
-                };
                 m_hsmsLib.Open(_port, _sessionId);
                 return true;
             }
@@ -168,7 +163,7 @@ namespace Semi.Gem
             {
                 if (next != GemHSMSConnectState.SelectedCommunication || prev == next) return;
                 var s1f1 = new SECS2Message(1, 1, true);
-                s1f1.SetData(new DataList { ((GemVar<string>)m_commonDict.MDLN).Data.Convert(), ((GemVar<string>)m_commonDict.SOFTREV).Data.Convert() });
+                s1f1.SetData(MdlnSoftrev());
                 PostMessage(s1f1);
             };
         }
@@ -327,7 +322,6 @@ namespace Semi.Gem
                 case 1002: ReceiveS1F2(msg); break;
                 case 7002: RecvS7F2(msg.Data, msg.Header.SystemBytes); break;
                 case 7024: RecvS7F24(msg.Header.SystemBytes, msg.Data.ElementAt<int>(0)); break;
-                case 7026: RecvS7F26(msg.Data); break;
             }
         }
         #endregion

@@ -91,8 +91,6 @@ namespace Semi.Gem.Item
 
     public interface IGemVar
     {
-        ItemBase<uint> ID { get; }
-        ItemBase<string> Name { get; }
     }
 
     /// <summary>A variable (VID) the host can ask for or receive in a report.</summary>
@@ -217,7 +215,7 @@ namespace Semi.Gem.Item
         public GemAlarm(GemBase gem, uint alid, byte alcd, string altx)
         {
             _gem = gem;
-            m_nALID = new ItemBase<uint>(alid) { PreferredType = eItemFormatCodes.U4 };
+            m_nALID = new ItemBase<uint>(alid);
             m_cALCD = new ItemBase<byte>(alcd);
             m_strALTX = new ItemBase<string>(altx);
             m_bActived.ValueChanged += (item, prev, next) => { if (prev != next && m_bEnabled.Value) ReportS5F1(next); };

@@ -77,7 +77,6 @@ namespace Semi.Secs
         public SECS2Message CreateReply()
         {
             var reply = new SECS2Message(Header.Stream, Header.Function + 1, false);
-            reply.Header.SessionId = Header.SessionId;
             reply.Header.SystemBytes = Header.SystemBytes;
             return reply;
         }

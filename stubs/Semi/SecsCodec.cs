@@ -104,7 +104,7 @@ namespace Semi.Secs.Data
                 for (int i = 0; i < length; i++) list.Add(Read(data, ref pos));
                 return list;
             }
-            if (format == eItemFormatCodes.A || format == eItemFormatCodes.J)
+            if (format == eItemFormatCodes.A)
             {
                 var text = Encoding.ASCII.GetString(data, pos, length);
                 pos += length;

@@ -12,7 +12,7 @@ namespace Semi.Secs.Items
     /// <summary>SEMI E5 item format codes (the octal codes of the standard).</summary>
     public enum eItemFormatCodes
     {
-        L = 0x00, B = 0x08, Boolean = 0x09, A = 0x10, J = 0x11,
+        L = 0x00, B = 0x08, Boolean = 0x09, A = 0x10,
         I8 = 0x18, I1 = 0x19, I2 = 0x1A, I4 = 0x1C, F8 = 0x20, F4 = 0x24,
         U8 = 0x28, U1 = 0x29, U2 = 0x2A, U4 = 0x2C
     }
