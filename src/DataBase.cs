@@ -100,9 +100,10 @@ namespace CIM
 
         public DataRow[] Select(string tableName, string filter = "", string sort = "")
         {
-            // Runs outside the lock, so it can overlap a write or a backup running on another
-            // thread.
-            return _dataSet.Tables[tableName].Select(filter, sort);
+            // Under the same lock as the writes and the backup, which change or read the data set
+            // on other threads.
+            lock (_synDb)
+                return _dataSet.Tables[tableName].Select(filter, sort);
         }
 
         public void Insert(string tableName, List<Dictionary<string, object>> list)

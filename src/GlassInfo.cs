@@ -56,7 +56,7 @@ namespace CIM
                 int seqNo = ParamUtil.Nvl(item["SeqNo"], 0);
                 //객체 생성 후 Add
                 if (!GlassInfoCollections.ContainsKey(seqNo))
-                    GlassInfoCollections.Add(seqNo, new GlassInfoCollection());
+                    GlassInfoCollections.Add(seqNo, new GlassInfoCollection() { SeqNo = seqNo });
             }
         }
 

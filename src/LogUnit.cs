@@ -81,6 +81,8 @@ namespace CIM
 
                 lock (SyncLogWrite)
                 {
+                    // Looked at again under the lock: another thread may have begun the day's file.
+                    isExist = File.Exists(filePath);
                     using (FileStream stream = new FileStream(filePath, FileMode.Append, FileAccess.Write, FileShare.Read))
                     {
                         using (StreamWriter writer = new StreamWriter(stream, System.Text.Encoding.Default))
@@ -131,6 +133,8 @@ namespace CIM
 
                 lock (SyncLogWrite)
                 {
+                    // Looked at again under the lock: another thread may have begun the day's file.
+                    isExist = File.Exists(filePath);
                     using (FileStream stream = new FileStream(filePath, FileMode.Append, FileAccess.Write, FileShare.Read))
                     {
                         using (StreamWriter writer = new StreamWriter(stream, System.Text.Encoding.Default))

@@ -21,7 +21,19 @@ namespace CIM
         private int _DEV01_Na2CO3TankCleaningCycle;
         private double _AK01_Temperature;
         public string PPID { get; private set; }
-        public string Explanation { get; set; }
+        private string _explanation;
+        public string Explanation
+        {
+            get { return _explanation; }
+            set
+            {
+                if (_explanation == value)
+                    return;
+
+                _explanation = value;
+                _modified = true;
+            }
+        }
         private bool _modified = false;
 
         public Recipe()
@@ -41,7 +53,7 @@ namespace CIM
         public void InitRecipe(DataRow row)
         {
             PPID = row["PPID"].ToString();
-            Explanation = row["Explanation"].ToString();
+            _explanation = row["Explanation"].ToString();
 
             // Database nulls fall back to 0 or 0.0 through ParamUtil.Nvl, so a loaded recipe never
             // holds a null parameter.
@@ -89,9 +101,6 @@ namespace CIM
             if (!_modified) 
                 return;
 
-            // The flag is cleared before the write, so if the update throws the recipe is treated
-            // as saved and a second call returns early.
-            _modified = false;
             Dictionary<string, object> values = new Dictionary<string, object>();
             values["Explanation"] = Explanation;
 
@@ -105,6 +114,9 @@ namespace CIM
             values["AK01_Temperature"] = AK01_Temperature;
          
             DataBase.Instance.Update("Recipe", DataBaseFilter, values);
+            // Cleared only once the write has returned, so a failed update is written again on
+            // the next call.
+            _modified = false;
 
             HostGem.Instance.ReportPPChanged(PPID, 2);
         }

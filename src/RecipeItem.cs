@@ -7,7 +7,7 @@ namespace CIM
     /// Mirror of one recipe block in controller memory. Setters mark the item modified only when a
     /// value actually changes, so rewriting identical data does not count as a change.
     /// </summary>
-    public class RecipeItem
+    internal class RecipeItem
     {
         private RecipeManager _recipeManager;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.Linq;
 using CIM;
@@ -41,7 +42,7 @@ namespace CIM
         }
         public void OnUserChanged()
         {
-            LoginChanged.DynamicInvoke(UserLevel);
+            UserChanged();
         }
         public DataRow[] Select()
         {
@@ -59,7 +60,7 @@ namespace CIM
 
         public bool LogIn(string userID, string password)
         {
-            if (userID == "Admin" && password == "Admin")
+            if (userID == ConfigurationManager.AppSettings["AdminID"] && password == ConfigurationManager.AppSettings["AdminPassword"])
             {
                 _userID = userID;
                 _userName = "Admin";
