@@ -40,8 +40,8 @@ namespace CIM
             Rectangle rect = this.ClientRectangle;
             rect.Location = new Point(rect.Location.X, rect.Location.Y);
             strformat.Alignment = strformat.LineAlignment = StringAlignment.Center;
-            Brush textBrush = new SolidBrush(Color.FromArgb(ForeColor.A, ForeColor));
-            grfx.DrawString(Text, Font, textBrush, rect, strformat);
+            using (Brush textBrush = new SolidBrush(Color.FromArgb(ForeColor.A, ForeColor)))
+                grfx.DrawString(Text, Font, textBrush, rect, strformat);
         }
         /// <summary>
         /// Fills horizontal bands inside an m_nSpace margin, each band darker by m_darkness.
@@ -74,14 +74,17 @@ namespace CIM
                 if (green > 255) green = 255; else if (green < 0) green = 0;
                 if (blue > 255) blue = 255; else if (blue < 0) blue = 0;
                 Color FillColor = Color.FromArgb(BackColor.A, red, green, blue);
-                // The last band is cut off at the bottom margin, and drawing stops once no height
-                // is left.
+                // The last band is cut off at the bottom margin, keeps its own top and ends the
+                // drawing; with no height left nothing more is drawn.
+                int nTop = m_nSpace + (k * nHeight);
                 if (nHeight + (k * nHeight) > this.Height - (m_nSpace * 2))
                 {
                     nHeight = this.Height - ((m_nSpace * 2) + (k * nHeight));
                     if (nHeight < 1) return;
+                    nCount = k + 1;
                 }
-                grfx.FillRectangle(new SolidBrush(FillColor), m_nSpace, m_nSpace + (k * nHeight), this.Width - (m_nSpace * 2), nHeight);
+                using (SolidBrush brush = new SolidBrush(FillColor))
+                    grfx.FillRectangle(brush, m_nSpace, nTop, this.Width - (m_nSpace * 2), nHeight);
             }
         }
         void DrawString(Graphics grfx)
@@ -98,7 +101,8 @@ namespace CIM
                 path.AddString(m_strVerticalText, Font.FontFamily, (int)(Font.Style), Font.Size, new PointF(Height / 2 * -1, Width / 2), strFormat);
                 path.Transform(m_matrix);
 
-                grfx.FillPath(new SolidBrush(this.ForeColor), path);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                    grfx.FillPath(brush, path);
             }
             else
             {
@@ -106,7 +110,8 @@ namespace CIM
                 strFormat.Alignment = StringAlignment.Center;
                 strFormat.LineAlignment = StringAlignment.Center;
 
-                grfx.DrawString(Text, Font, new SolidBrush(this.ForeColor), new RectangleF(0, 0, Width, Height), strFormat);
+                using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                    grfx.DrawString(Text, Font, brush, new RectangleF(0, 0, Width, Height), strFormat);
             }
         }
         #endregion

@@ -28,8 +28,9 @@ namespace CIM
                 // Skipped when the image fills the whole height and no room is left for text.
                 if (layout.IsEmpty == false)
                 {
-                    StringFormat format = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center };
-                    e.Graphics.DrawString(Text, this.Font, new SolidBrush(this.ForeColor), layout, format);
+                    using (StringFormat format = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center })
+                    using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                        e.Graphics.DrawString(Text, this.Font, brush, layout, format);
                 }
             }
         }

@@ -24,6 +24,7 @@ namespace CIM
             // Subscribing before the first manual refresh means a report that arrives in between
             // still reaches the form and is not lost.
             _booth.Refresh += Booth_Refresh;
+            FormClosed += (s, a) => _booth.Refresh -= Booth_Refresh;
             // Fills every control right away, so the dialog shows current data instead of blank
             // fields until the unit next reports.
             Booth_Refresh(_booth);
@@ -80,16 +81,16 @@ namespace CIM
             rxPPID.Value = booth.RxPPID;
             rxMotorSpeed.Value = booth.MotorSpeed.ToString();
             rxDEV01MixingTankConcentration.Value = booth.MixingTankConcentration.ToString();
-            rxDEV01MixingTankSupplyFlowRate.Value = booth.MotorSpeed.ToString();
-            rxDEV01MixingTankFlowRate.Value = booth.MotorSpeed.ToString();
-            rxDEV01StorageTankConductivity.Value = booth.MotorSpeed.ToString();
-            rxDEV01StorageTankConcentration.Value = booth.MotorSpeed.ToString();
-            rxDEV01StorageTankTemperature.Value = booth.MotorSpeed.ToString();
-            rxDEV01Na2CO3TankConcentration.Value = booth.MotorSpeed.ToString();
-            rxDEV01Na2CO3TankTemperature.Value = booth.MotorSpeed.ToString();
-            rxDEV01DevelopZoneUpPressure.Value = booth.MotorSpeed.ToString();
-            rxDEV01DevelopZoneDownPressure.Value = booth.MotorSpeed.ToString();
-            rxAK01Temperature.Value = booth.MotorSpeed.ToString();
+            rxDEV01MixingTankSupplyFlowRate.Value = booth.MixingTankSupplyFlowRate.ToString();
+            rxDEV01MixingTankFlowRate.Value = booth.MixingTankFlowRate.ToString();
+            rxDEV01StorageTankConductivity.Value = booth.StorageTankConductivity.ToString();
+            rxDEV01StorageTankConcentration.Value = booth.StorageTankConcentration.ToString();
+            rxDEV01StorageTankTemperature.Value = booth.StorageTankTemperature.ToString();
+            rxDEV01Na2CO3TankConcentration.Value = booth.Na2CO3TankConcentration.ToString();
+            rxDEV01Na2CO3TankTemperature.Value = booth.Na2CO3TankTemperature.ToString();
+            rxDEV01DevelopZoneUpPressure.Value = booth.DevelopZoneUpPressure.ToString();
+            rxDEV01DevelopZoneDownPressure.Value = booth.DevelopZoneDownPressure.ToString();
+            rxAK01Temperature.Value = booth.Temperature.ToString();
 
             txYear.Value = booth.TxYear.ToString();
             txMonth.Value = booth.TxMonth.ToString();

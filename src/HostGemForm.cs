@@ -206,9 +206,8 @@ namespace CIM
                             {
                                 GemVar gemVID = vid as GemVar;
                                 if (gemVID == null) continue;
-                                // The event row is added only here, when the first report has a
-                                // usable variable. If that report has none, or none cast to
-                                // GemVar, the event row is never added.
+                                // The event row takes the first usable variable of the first
+                                // report.
                                 if (isFirstVID)
                                 {
                                     dr["VID"] = gemVID.IsSVID ? "SVID" : "DVID";
@@ -226,6 +225,8 @@ namespace CIM
                                 }
                                 isFirstVID = false;
                             }
+                            // A first report with no usable variable still shows its event.
+                            if (isFirstVID) dtCEID.Rows.Add(dr);
                         }
                         else
                         {

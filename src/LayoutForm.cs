@@ -310,15 +310,16 @@ namespace CIM
         {
             try
             {
-                // An unknown PPID or a failure inside the delete is caught and dropped with no
-                // message to the operator.
+                // An unknown PPID, the selected recipe or a failure inside the delete is told to
+                // the operator.
                 Recipe recipe = RecipeManager.Instance.SearchRecipe(txtChangePPID.Text);
-                recipe.DeleteRecipe();
+                if (recipe == null || !recipe.DeleteRecipe())
+                    MessageBox.Show("PPID Delete fail.");
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("PPID Delete fail.\r\n\r\nMessage - " + ex.Message);
             }
         }
 
@@ -326,15 +327,15 @@ namespace CIM
         {
             try
             {
-                // The recipe is built from the typed PPID alone. Any failure while inserting is
-                // dropped without notice.
+                // The recipe is built from the typed PPID alone. A failure while inserting is told
+                // to the operator.
                 Recipe recipe = new Recipe(txtChangePPID.Text);
                 recipe.InsertRecipe();
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("PPID Create fail.\r\n\r\nMessage - " + ex.Message);
             }
         }
 
@@ -348,9 +349,9 @@ namespace CIM
                 recipe.DEV01_MixingTankCleaningCycle = 22;
                 recipe.UpdateRecipe();
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("PPID Modify fail.\r\n\r\nMessage - " + ex.Message);
             }
         }
         /// <summary>

@@ -10,7 +10,7 @@ namespace CIM
 
     /// <summary>
     /// Docked panel that shows the newest system log lines; closing only hides it, so the log
-    /// subscription made in the constructor stays live.
+    /// subscription made in the constructor stays live until the form is disposed.
     /// </summary>
     public class OutputForm : DockContent
     {
@@ -52,6 +52,7 @@ namespace CIM
                 // Caret goes to the end so the newest line stays in view; the value can exceed the
                 // trimmed text length.
                 txtSysLog.SelectionStart = log.Length;
+                txtSysLog.ScrollToCaret();
                 txtSysLog.Refresh();
             }
         }
@@ -66,6 +67,7 @@ namespace CIM
             {
                 this.components.Dispose();
             }
+            if (disposing) LogManager.Instance.SystemLog.MonitoringLog -= DisplaySystemLog;
             base.Dispose(disposing);
         }
 

@@ -157,6 +157,7 @@ namespace CIM
             {
                 components.Dispose();
             }
+            if (disposing) timerRefresh.Dispose();
             base.Dispose(disposing);
         }
 

@@ -112,8 +112,8 @@ namespace CIM
         private void OnMouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right) return;
-            // A release at the grab point counts as a click and clears the drag; otherwise the
-            // last offset is applied.
+            // A release at the grab point counts as a click; otherwise the last offset is applied.
+            // Either way the drag ends.
             if (pointLocal == e.Location)
             {
                 // Click button
@@ -123,13 +123,16 @@ namespace CIM
             {
                 this.Top = this.Top + (e.Location.Y - pointLocal.Y);
                 this.Left = this.Left + (e.Location.X - pointLocal.X);
+                pointLocal = new Point(-50, -60);
             }
         }
         /// <summary>
-        /// Closing only hides the form, so the instance and its history can be shown again later.
+        /// The user's close only hides the form, so the instance and its history can be shown again
+        /// later; the owner's close or the application's exit goes on.
         /// </summary>
-        protected override void OnClosing(CancelEventArgs e)
+        protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             Hide();
         }

@@ -182,7 +182,7 @@ namespace CIM
                 LOT_ID = _track.RxLotId,
                 GLASS_ID = _track.RxGlassId,
                 SLOT_NO = _track.RxSlotNo,
-                THIS_GLASSORDER = _track.RxSlotNo,
+                THIS_GLASSORDER = _track.RxThisGlassOrder,
             };
 
             // The handling robot is notified before the host report is sent.

@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Semi.Gem.State;
 using Semi.Secs.Items;
 using Xunit;
@@ -175,6 +177,17 @@ namespace CIM.Tests
             ProgramFixture.WaitUntil(() => _program.Ui(() => MainSystem.TerminalMsgForm.Visible));
             ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(1409, 40).GetString(0, 40) == "Check DEV01 tank");
             Assert.Equal(7, ProgramFixture.ReadPlc(1408, 1).GetWord(0));
+
+            // The operator drags the popup by its title bar and lets go away from the grab point;
+            // the mouse then passes over the bar with no button pressed.
+            var form = MainSystem.TerminalMsgForm;
+            var bar = ProgramFixture.Field<Button>(form, "btnTitleBar");
+            void Mouse(string name, MouseButtons button, int x) => typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(bar, new object[] { new MouseEventArgs(button, 1, x, 5, 0) });
+            _program.Ui(() => { Mouse("OnMouseDown", MouseButtons.Left, 10); Mouse("OnMouseUp", MouseButtons.Left, 30); });
+            int left = _program.Ui(() => form.Left);
+            _program.Ui(() => Mouse("OnMouseMove", MouseButtons.None, 60));
+            Assert.Equal(left, _program.Ui(() => form.Left));
         }
     }
 }

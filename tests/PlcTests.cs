@@ -139,13 +139,17 @@ namespace CIM.Tests
             ProgramFixture.WaitUntil(() => track.contain);
             ProgramFixture.WaitUntil(() => _program.Ui(() => ProgramFixture.Field<ValueCtl>(form, "rxContain").Value) == "ON");
             WriteText(5000, 16, "SCRAP-1");
-            ProgramFixture.WaitUntil(() => _program.Ui(() => ProgramFixture.Field<ValueCtl>(form, "rxGlassId").Value) == "SCRAP-1");
+            ProgramFixture.WritePlc(5000 + 81, 3);
+            ProgramFixture.WritePlc(5000 + 83, 4);
+            ProgramFixture.WaitUntil(() => _program.Ui(() => ProgramFixture.Field<ValueCtl>(form, "rxGlassId").Value) == "SCRAP-1" && track.RxThisGlassOrder == 4);
 
             using (var efem = new EfemClient())
             {
                 _program.Click(form, "btnScrap");
                 Assert.Contains("SCRAP-1", _program.AnswerMessageBox(DialogResult.Yes));
-                Assert.Equal("SCRAP-1", (string)efem.WaitFor("GLASS_SCRAP_NOTIFY_REQUEST")["GLASS_INFO"]["GLASS_ID"]);
+                var scrap = efem.WaitFor("GLASS_SCRAP_NOTIFY_REQUEST")["GLASS_INFO"];
+                Assert.Equal("SCRAP-1", (string)scrap["GLASS_ID"]);
+                Assert.Equal(4, (int)scrap["THIS_GLASSORDER"]);
                 Assert.Equal("SCRAP-1", host.WaitEvent(1321)[1].GetString());
             }
             ProgramFixture.WaitUntil(() => track.RxGlassId == "" && !track.contain);
