@@ -87,7 +87,7 @@ namespace CIM
                 case CommandType.EFEMPP:
                     int seqNo = Lib.ConvertValue<int>(cmd.Values["SEQNO"]);
                     string ppIdEFEM = cmd.Values["PPID"].ToString();
-                    if (this.WriteEFEMPP(ppIdEFEM)) this.LogNormal("", $"Set EFEM PPID[{ppIdEFEM}]. by host");
+                    if (this.WriteWord(467, seqNo) && this.WriteEFEMPP(ppIdEFEM)) this.LogNormal("", $"Set EFEM PPID[{ppIdEFEM}]. by host");
                     else { this.LogError("", $"Set EFEM PPID[{ppIdEFEM}] fail. by host"); return true; }
                     break;
                 case CommandType.PPSelect:
@@ -316,6 +316,7 @@ namespace CIM
             CheckTowerLampSet(); // 5
             CheckBuzzerOn(); // 6
             CheckBuzzerOff(); // 7
+            CheckPPIDSet(); // 10
         }
         /// <summary>
         /// Writes the inverse of the last scanned heartbeat bit (bit 8), so each call flips it.
@@ -393,6 +394,15 @@ namespace CIM
             {
                 // Write Bit Off
                 this.WriteInterface(7, false);
+            }
+        }
+        private void CheckPPIDSet()
+        {
+            // The PLC answers the PPID request with either OK or NG.
+            if ((this.RxPPIDSetOK || this.RxPPIDSetNG) && this.TxPPIDSet)
+            {
+                // Write Bit Off
+                this.WriteInterface(10, false);
             }
         }
 
@@ -929,9 +939,9 @@ namespace CIM
         {
             // Copies the requested PPID into the received PPID area and answers with the OK bit
             // (bit 10 of word 400).
-            if (this.TxPPIDSet && (!this.RxPPIDSetOK || !this.RxPPIDSetNG))
+            if (this.TxPPIDSet && !this.RxPPIDSetOK && !this.RxPPIDSetNG)
             {
-                this.WriteString(102, this.TxPPID);
+                this.WritePPID2(this.TxPPID);
                 this.WriteBit(400, 10, true);
             }
             if (!this.TxPPIDSet && (this.RxPPIDSetOK || this.RxPPIDSetNG))

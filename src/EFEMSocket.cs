@@ -56,6 +56,7 @@ namespace CIM
 
                     throw ex;
                 }
+                _orderItem = value;
             }
         }
         public const string ORDER_FILE_NAME = "Order.info";

@@ -1312,8 +1312,8 @@ namespace CIM
 
         /// <summary>
         /// The checks run in this order and the first match wins: a PPID longer than 64 characters
-        /// gives 3, no spare recipe slot gives 2, and a PPID not yet stored gives 1. Only a PPID
-        /// that already exists and fits the limits returns 0.
+        /// gives 3, no spare recipe slot gives 2, and a PPID already stored gives 1 (already have).
+        /// Only a new PPID that fits the limits returns 0.
         /// </summary>
         private byte ValidationRecvRecipeS7F1(string ppId)
         {
@@ -1321,7 +1321,7 @@ namespace CIM
                 return 3;
             else if (RecipeManager.Instance.RecipeSpareCount <= 0)
                 return 2;
-            else if (RecipeManager.Instance.SearchRecipe(ppId) == null)
+            else if (RecipeManager.Instance.SearchRecipe(ppId) != null)
                 return 1;
             return 0;
         }

@@ -660,13 +660,14 @@ namespace CIM
                     LogNormal("PIOStep_IP01_Load", _pioLoadStep.ToString());
                     break;
                 case PIOStep_IP01_Load.GlassDataRequestOn:
-                    // Unlike the other write steps, this one advances without waiting for the
-                    // read-back. GlassDataReportOnCheck still waits for the robot's answer.
+                    // Like the other write steps, this one advances once the bit reads back.
                     if (!TxIP01_GlassDataRequest)
                         WritePIO(0, 2, true);
-
-                    _pioLoadStep = PIOStep_IP01_Load.GlassDataReportOnCheck;
-                    LogNormal("PIOStep_IP01_Load", _pioLoadStep.ToString());
+                    else
+                    {
+                        _pioLoadStep = PIOStep_IP01_Load.GlassDataReportOnCheck;
+                        LogNormal("PIOStep_IP01_Load", _pioLoadStep.ToString());
+                    }
                     break;
                 case PIOStep_IP01_Load.GlassDataReportOnCheck:
                     if (!RxIP01_GlassDataReport)

@@ -69,13 +69,13 @@ namespace CIM
         }
 
         /// <summary>
-        /// Only the glass count word is compared; the rest of the header and all glass blocks are
-        /// re-read just when that count changes, so edits that keep the count the same are not
-        /// picked up.
+        /// The glass count word and the work ID are compared; the rest of the header and all glass
+        /// blocks are re-read when either changes, so a new order with the same count is read too.
         /// </summary>
         public void Parsing()
         {
             this.MappedGlassCount = this._memoryMap.GetWord(0);
+            if (WorkID != this._memoryMap.GetString(1, 16)) this._modified = true;
 
             if (this._modified)
             {
@@ -101,8 +101,8 @@ namespace CIM
         public int _mappedGlassCount = 0;
 
         /// <summary>
-        /// The setter marks the order modified only on a real change, which is what gates the full
-        /// re-read in Parsing.
+        /// The setter marks the order modified only on a real change, which, like a new work ID,
+        /// gates the full re-read in Parsing.
         /// </summary>
         public int MappedGlassCount 
         { 

@@ -740,6 +740,8 @@ namespace CIM
             Array.Copy(_memoryMap.m_ucMemories, _memoryMap.GetIndex(181), memTxItf.m_ucMemories, 0, memTxItf.Memories.Length);
             // The bit position is turned into a mask. For example bit 2 gives 1 << 2 = 4.
             memTxItf.SetBit(0, 1 << bitOffSet, value);
+            // The polled copy takes the bit too, so a second write before the next poll keeps it.
+            _memoryMap.SetBit(181, 1 << bitOffSet, value);
             
             return MasterPLC.Instance.MelsecEthernet.WriteWord(memTxItf);
         }
@@ -1255,9 +1257,8 @@ namespace CIM
         }        
 
         /// <summary>
-        /// Stamps the time only when contain is set and no stamp exists. Any other call resets it
-        /// to MinValue, so while contain stays 1, successive calls alternate between a stamp and
-        /// MinValue.
+        /// Stamps the time only when contain is set and no stamp exists, and keeps it while contain
+        /// stays 1; once contain drops, it goes back to MinValue.
         /// </summary>
         public void SetSimulContainTime()
         {
@@ -1267,7 +1268,7 @@ namespace CIM
             {
                 containTime = DateTime.Now;
             }
-            else
+            else if (RxContain != 1)
             {
                 containTime = DateTime.MinValue;
             }
@@ -1623,6 +1624,7 @@ namespace CIM
 
             Array.Copy(_memoryMap.m_ucMemories, _memoryMap.GetIndex(offset), memTxItf.m_ucMemories, 0, memTxItf.Memories.Length);
             memTxItf.SetBit(0, 1 << bitOffSet, value);
+            _memoryMap.SetBit(offset, 1 << bitOffSet, value);
 
             return MasterPLC.Instance.MelsecEthernet.WriteWord(memTxItf);
         }

@@ -53,6 +53,7 @@ namespace CIM.Tests
                 Assert.Equal((int)EFEMPPACKType.ReadyWithChangedPPID, (int)answer["PPACK"]);
                 ProgramFixture.WaitUntil(() => _booth.TxEFEMPPID == other && _booth.RxPPID == other);
                 Assert.Equal(other, ProgramFixture.ReadPlc(1468, 32).GetString(0, 32));
+                Assert.Equal(6, ProgramFixture.ReadPlc(1467, 1).GetWord(0));
 
                 efem.Send(new { COMMAND = "WORKSEQPP_START_REQUEST", SEQNO = 7, PPID = other });
                 Assert.Equal((int)EFEMPPACKType.ReadyForOtherPPID, (int)efem.WaitFor("WORKSEQPP_START_RESPONSE")["PPACK"]);

@@ -136,8 +136,8 @@ namespace CIM.Tests
             Assert.Equal(7, bad.Function);
             Assert.Null(RecipeManager.Instance.SearchRecipe("BAD1"));
 
-            Assert.Equal(0, _host.Request(7, 1, new DataList { new DataItemASCII("NEW1"), new DataItemUInt32(10) }).Data.GetValuet<byte>(0));
-            Assert.Equal(1, _host.Request(7, 1, new DataList { new DataItemASCII("NONE"), new DataItemUInt32(10) }).Data.GetValuet<byte>(0));
+            Assert.Equal(1, _host.Request(7, 1, new DataList { new DataItemASCII("NEW1"), new DataItemUInt32(10) }).Data.GetValuet<byte>(0));
+            Assert.Equal(0, _host.Request(7, 1, new DataList { new DataItemASCII("NONE"), new DataItemUInt32(10) }).Data.GetValuet<byte>(0));
             Assert.Equal(3, _host.Request(7, 1, new DataList { new DataItemASCII(new string('P', 65)), new DataItemUInt32(10) }).Data.GetValuet<byte>(0));
 
             Assert.Equal(4, _host.Request(7, 17, new DataList { new DataItemASCII("NEW1"), new DataItemASCII("NONE") }).Data.GetValuet<byte>(0));

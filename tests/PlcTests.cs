@@ -94,7 +94,13 @@ namespace CIM.Tests
             _program.Click(MainSystem.LayoutForm, "btnIP01LoadCarrier");
             ProgramFixture.WaitUntil(() => tracks[0].RxGlassId == "glassid");
             _program.Click(MainSystem.LayoutForm, "btnIP01ContainStep");
-            ProgramFixture.WaitUntil(() => tracks[15].RxGlassId == "glassid" && tracks[15].trackSetp == Track.eTrackStep.occupied, 120000);
+            // Each track holds its glass for 200 s before it hands it on: the test moves each hold's start back.
+            ProgramFixture.WaitUntil(() =>
+            {
+                foreach (var held in tracks.Where(t => t.containTime > DateTime.Now.AddSeconds(-200)))
+                    held.containTime = DateTime.Now.AddSeconds(-200);
+                return tracks[15].RxGlassId == "glassid" && tracks[15].trackSetp == Track.eTrackStep.occupied;
+            }, 120000);
 
             Assert.Equal("IP01", host.WaitEvent(1311)[0].GetString());
             foreach (var track in tracks)
@@ -122,6 +128,55 @@ namespace CIM.Tests
             string log = File.ReadAllText(Path.Combine("Log", "System", $"System_{DateTime.Now:yyyyMMdd}.log"));
             Assert.Contains("RS05,Normal,eTrackStep,moduleEnd", log);
             Assert.Equal(errors, ProgramFixture.SystemErrors());
+        }
+
+        [Fact]
+        public void RequestsRaisedInOneScanAreEachAnsweredOnceAndAllCleared()
+        {
+            var host = _program.ConnectHost();
+            var ip01 = MasterPLC.Instance.Tracks[0];
+            _program.PortInit();
+
+            // The PLC raises occupied and module start in one write on the load track.
+            ProgramFixture.WritePlc(2180, 0b0101);
+            Assert.Equal("IP01", host.WaitEvent(1201)[0].GetString());
+            Assert.Equal("IP01", host.WaitEvent(1101)[0].GetString());
+            ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(2180, 2).GetDWord(0) == 0);
+            Assert.Throws<TimeoutException>(() => host.WaitEvent(1201, 200));
+
+            // In manual mode every request of the track is dropped at once.
+            _program.Click(MainSystem.BottomForm, "btnEqpState");
+            ProgramFixture.WaitUntil(() => !ip01.auto);
+            try
+            {
+                ProgramFixture.WritePlc(2180, 0b1111);
+                ProgramFixture.WaitUntil(() => ProgramFixture.ReadPlc(2180, 2).GetDWord(0) == 0);
+            }
+            finally
+            {
+                _program.Click(MainSystem.BottomForm, "btnEqpState");
+                ProgramFixture.WaitUntil(() => ip01.auto);
+            }
+        }
+
+        [Fact]
+        public void OutsideSimulationThePPIDRequestIsLoweredOnThePlcAnswer()
+        {
+            var host = _program.ConnectHost();
+            string other = _booth.RxPPID == "RCP02" ? "RCP01" : "RCP02";
+            MainSystem.simulationMode = false;
+            try
+            {
+                Assert.Equal(0, host.RemoteCommand("PPSELECT", "PPID", other));
+                ProgramFixture.WaitUntil(() => _booth.TxPPIDSet);
+                ProgramFixture.WritePlc(1400, 1 << 10);
+                ProgramFixture.WaitUntil(() => !ProgramFixture.ReadPlc(1401, 1).GetBitA(0));
+            }
+            finally
+            {
+                ProgramFixture.WritePlc(1400, 0);
+                MainSystem.simulationMode = true;
+            }
         }
 
         [Fact]
