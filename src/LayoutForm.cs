@@ -313,7 +313,7 @@ namespace CIM
                 // An unknown PPID, the selected recipe or a failure inside the delete is told to
                 // the operator.
                 Recipe recipe = RecipeManager.Instance.SearchRecipe(txtChangePPID.Text);
-                if (recipe == null || !recipe.DeleteRecipe())
+                if (!recipe.DeleteRecipe())
                     MessageBox.Show("PPID Delete fail.");
 
             }
