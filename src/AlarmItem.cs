@@ -67,7 +67,7 @@ namespace CIM
             _gemAlarm.m_bActived.ValueChanged += Actived_ValueChanged;
         }
 
-        public void InitAlarmItem2()
+        public void InitUndefinedAlarm()
         {
             // Uses ALID 2 where the other method uses 0.
             _gemAlarm = new GemAlarm(HostGem.Instance, 2, 0, "Undefined Alarm");

@@ -30,10 +30,10 @@ namespace CIM
             {
                 DataList obj = list[i] as DataList;
 
-                String RCMD = obj[0].GetString();
+                String cpName = obj[0].GetString();
                 // Only the first item of the value list is kept.
-                object VALUE = obj[1].ElementAt(0);
-                Values[RCMD] = VALUE;
+                object cpValue = obj[1].ElementAt(0);
+                Values[cpName] = cpValue;
             }
         }
 
@@ -43,10 +43,10 @@ namespace CIM
             {
                 DataList obj = list[i] as DataList;
 
-                String RCMD = obj[0].GetString();
+                String cpName = obj[0].GetString();
                 // Stores the value as a string instead of as the raw item.
-                object VALUE = obj[1].GetString();
-                Values[RCMD] = VALUE;
+                object cpValue = obj[1].GetString();
+                Values[cpName] = cpValue;
             }
         }
     }

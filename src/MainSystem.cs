@@ -110,7 +110,7 @@ namespace CIM
                 SystemStart();
 
                 // Created last, so an earlier failure leaves the alarm without its GEM object.
-                alarm.InitAlarmItem2();
+                alarm.InitUndefinedAlarm();
 
             }
             catch (Exception ex)
@@ -159,9 +159,6 @@ namespace CIM
             if (HostGem.Instance.svidControlState.Data.Value == eNewState) return;
 
             HostGem.Instance.svidControlState.Data.Value = eNewState;
-
-            // Built but not written to any log.
-            string logMsg = string.Format("{0}.. System ControlState changed to {1}", byWho, eNewState);
 
             switch (eNewState)
             {

@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Linq;
-using CIM;
 
 namespace CIM
 {
@@ -94,7 +93,7 @@ namespace CIM
             return string.Format("{0}[{1}]", _userID, UserLevel);
         }
         public bool IsLogin { get { return UserLevel != UserLevel.Guest; } }
-        public string _UserID { get { return _userID; } }
+        public string UserID { get { return _userID; } }
         public string UserName { get { return _userName; } }
         public UserLevel UserLevel
         {
