@@ -1,9 +1,7 @@
-using log4net.Util;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
-using System.Reflection.Emit;
 using System.Threading.Tasks;
 
 namespace CIM
