@@ -45,13 +45,13 @@ namespace CIM
         /// These state tests read the live variable each time, so they change as soon as the
         /// variable does.
         /// </summary>
-        public bool SystemOffLine => ((GemVar<eControlState>)svidControlState).Data.Value == eControlState.HostOffline;
-        public bool SystemLocal => ((GemVar<eControlState>)svidControlState).Data.Value == eControlState.OnlineLocal;
-        public bool SystemRemote => ((GemVar<eControlState>)svidControlState).Data.Value == eControlState.OnlineRemote;
-        public bool SystemIdle => ((GemVar<eEqpState>)m_svidEqpState).Data.Value == eEqpState.Idle;
-        public bool SystemRun => ((GemVar<eEqpState>)m_svidEqpState).Data.Value == eEqpState.Run;
-        public bool SystemMaintenance => ((GemVar<eEqpState>)m_svidEqpState).Data.Value == eEqpState.Maintenance;
-        public bool SystemDown => ((GemVar<eEqpState>)m_svidEqpState).Data.Value == eEqpState.Down;
+        public bool SystemOffLine => svidControlState.Data.Value == eControlState.HostOffline;
+        public bool SystemLocal => svidControlState.Data.Value == eControlState.OnlineLocal;
+        public bool SystemRemote => svidControlState.Data.Value == eControlState.OnlineRemote;
+        public bool SystemIdle => m_svidEqpState.Data.Value == eEqpState.Idle;
+        public bool SystemRun => m_svidEqpState.Data.Value == eEqpState.Run;
+        public bool SystemMaintenance => m_svidEqpState.Data.Value == eEqpState.Maintenance;
+        public bool SystemDown => m_svidEqpState.Data.Value == eEqpState.Down;
         public bool HsmsNotConnected => m_hsmsLib.ConnectionState == GemHSMSConnectState.NotConnected;
         #endregion
 
@@ -89,11 +89,11 @@ namespace CIM
             m_hsmsLib.ConnectionStateChanged += OnHsmsConnectionStateChanged;
             ((GemVar<string>)m_commonDict.MDLN).Data.Value = ConfigurationManager.AppSettings.Get("MDLN");
             ((GemVar<string>)m_commonDict.SOFTREV).Data.Value = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            ((GemVar<ushort>)m_ecidSessionID).Data.Value = connectionConfig.sessionID;
+            m_ecidSessionID.Data.Value = connectionConfig.sessionID;
 
             // The session ID is copied from the configuration into the ECID first, and the library
             // then takes it from the ECID. Both hold the same value.
-            SetPassiveMode(connectionConfig.hostPort, ((GemVar<ushort>)m_ecidSessionID).Data.Value, (int)((GemVar<uint>)m_ecidHsmsLinkTestInterval).Data.Value);
+            SetPassiveMode(connectionConfig.hostPort, m_ecidSessionID.Data.Value, (int)m_ecidHsmsLinkTestInterval.Data.Value);
             if (!Open()) throw new Exception("fail to open HSMS with PaasiveMode");
 
             // Terminal messages from the host are received here and shown to the operator.
@@ -120,20 +120,20 @@ namespace CIM
         /// </summary>
         private void RegisterECID()
         {
-            ((GemVar<uint>)m_ecidT3Timeout).Data.ValueChanged += OnHsmsTimeoutValueChanged;
-            ((GemVar<uint>)m_ecidT5Timeout).Data.ValueChanged += OnHsmsTimeoutValueChanged;
-            ((GemVar<uint>)m_ecidT6Timeout).Data.ValueChanged += OnHsmsTimeoutValueChanged;
-            ((GemVar<uint>)m_ecidT7Timeout).Data.ValueChanged += OnHsmsTimeoutValueChanged;
-            ((GemVar<uint>)m_ecidT8Timeout).Data.ValueChanged += OnHsmsTimeoutValueChanged;
+            m_ecidT3Timeout.Data.ValueChanged += OnHsmsTimeoutValueChanged;
+            m_ecidT5Timeout.Data.ValueChanged += OnHsmsTimeoutValueChanged;
+            m_ecidT6Timeout.Data.ValueChanged += OnHsmsTimeoutValueChanged;
+            m_ecidT7Timeout.Data.ValueChanged += OnHsmsTimeoutValueChanged;
+            m_ecidT8Timeout.Data.ValueChanged += OnHsmsTimeoutValueChanged;
 
             // The uint values are cast to int, so a value above int.MaxValue turns negative.
-            m_hsmsLib.T3 = (int)((GemVar<uint>)m_ecidT3Timeout).Data.Value;
-            m_hsmsLib.T5 = (int)((GemVar<uint>)m_ecidT5Timeout).Data.Value;
-            m_hsmsLib.T6 = (int)((GemVar<uint>)m_ecidT6Timeout).Data.Value;
-            m_hsmsLib.T7 = (int)((GemVar<uint>)m_ecidT7Timeout).Data.Value;
-            m_hsmsLib.T8 = (int)((GemVar<uint>)m_ecidT8Timeout).Data.Value;
+            m_hsmsLib.T3 = (int)m_ecidT3Timeout.Data.Value;
+            m_hsmsLib.T5 = (int)m_ecidT5Timeout.Data.Value;
+            m_hsmsLib.T6 = (int)m_ecidT6Timeout.Data.Value;
+            m_hsmsLib.T7 = (int)m_ecidT7Timeout.Data.Value;
+            m_hsmsLib.T8 = (int)m_ecidT8Timeout.Data.Value;
 
-            ((GemVar<string>)m_ecidEqpName).Data.Value = ConfigurationManager.AppSettings.Get("EqpName");
+            m_ecidEqpName.Data.Value = ConfigurationManager.AppSettings.Get("EqpName");
         }
         #endregion
         #region override RegisterVID
@@ -267,8 +267,8 @@ namespace CIM
             RegisterWithoutDuplicateGemVID(m_svidOP01_SlotNo = new GemSVar<ushort>(21606, "OP01_SlotNo", 0));
 
             #region set event handler
-            ((GemVar<eEqpState>)m_svidEqpState).Data.ValueChanged += m_svidEqpState_ValueChanged;
-            ((GemVar<string>)m_svidUserId).Data.ValueChanged += m_svidUserId_ValueChanged;
+            m_svidEqpState.Data.ValueChanged += m_svidEqpState_ValueChanged;
+            m_svidUserId.Data.ValueChanged += m_svidUserId_ValueChanged;
             ((GemVar)m_svidEventsEnabled).BeforeSendingData += EventsEnabled_BeforeSendingData;
             ((GemVar)m_svidAlarmsEnabled).BeforeSendingData += AlarmsEnabled_BeforeSendingData;
             ((GemVar)m_svidAlarmsSet).BeforeSendingData += AlarmsSet_BeforeSendingData;
@@ -277,7 +277,7 @@ namespace CIM
             // Data VIDs are filled in just before their event fires and hold only the last value
             // written.
             RegisterWithoutDuplicateGemVID(m_dvidALCD = new GemDVar<byte>(301, "ALCD"));
-            ((GemVar<byte>)m_dvidALCD).Data.PreferredType = eItemFormatCodes.B;
+            m_dvidALCD.Data.PreferredType = eItemFormatCodes.B;
             RegisterWithoutDuplicateGemVID(m_dvidALID = new GemDVar<uint>(302, "ALID"));
             RegisterWithoutDuplicateGemVID(m_dvidALTX = new GemDVar<string>(303, "ALTX", ""));
             RegisterWithoutDuplicateGemVID(m_dvidECID = new GemDVar<uint>(304, "ECID"));
@@ -338,7 +338,7 @@ namespace CIM
         {
             if (prev == next) return;
 
-            ((GemVar<eEqpState>)m_svidPrevEqpState).Data.Value = prev;
+            m_svidPrevEqpState.Data.Value = prev;
             ReportEquipmentStateChanged();
         }
 
@@ -350,7 +350,7 @@ namespace CIM
             if (prev == next) return;
 
             if (!string.IsNullOrEmpty(prev))
-                ((GemVar<string>)m_svidPrevUserId).Data.Value = prev;
+                m_svidPrevUserId.Data.Value = prev;
 
             ReportOperationIDChanged();
         }
@@ -367,7 +367,7 @@ namespace CIM
                 if (ceid.m_bEnabled)
                     dl.Add(new DataItemUInt32(ceid.m_nID.Value));
             }
-            ((GemVar<DataList>)m_svidEventsEnabled).Data.Value = dl;
+            m_svidEventsEnabled.Data.Value = dl;
         }
 
         private void AlarmsEnabled_BeforeSendingData(GemVar item)
@@ -380,7 +380,7 @@ namespace CIM
                 GemAlarm alarm = enabledAlarmList[i];
                 dl.Add(alarm.m_nALID.Convert());
             }
-            ((GemVar<DataList>)m_svidAlarmsEnabled).Data.Value = dl;
+            m_svidAlarmsEnabled.Data.Value = dl;
         }
 
         private void AlarmsSet_BeforeSendingData(GemVar item)
@@ -394,7 +394,7 @@ namespace CIM
                 GemAlarm alarm = enabledAlarmList[i];
                 dl.Add(alarm.m_nALID.Convert());
             }
-            ((GemVar<DataList>)m_svidAlarmsSet).Data.Value = dl;
+            m_svidAlarmsSet.Data.Value = dl;
         }
         #endregion
         #region override RegisterCEID
@@ -452,11 +452,11 @@ namespace CIM
         #region submethods
         private void OnHsmsTimeoutValueChanged(ItemBase<uint> item, uint prev, uint next)
         {
-            m_hsmsLib.T3 = (int)((GemVar<uint>)m_ecidT3Timeout).Data.Value;
-            m_hsmsLib.T5 = (int)((GemVar<uint>)m_ecidT5Timeout).Data.Value;
-            m_hsmsLib.T6 = (int)((GemVar<uint>)m_ecidT6Timeout).Data.Value;
-            m_hsmsLib.T7 = (int)((GemVar<uint>)m_ecidT7Timeout).Data.Value;
-            m_hsmsLib.T8 = (int)((GemVar<uint>)m_ecidT8Timeout).Data.Value;
+            m_hsmsLib.T3 = (int)m_ecidT3Timeout.Data.Value;
+            m_hsmsLib.T5 = (int)m_ecidT5Timeout.Data.Value;
+            m_hsmsLib.T6 = (int)m_ecidT6Timeout.Data.Value;
+            m_hsmsLib.T7 = (int)m_ecidT7Timeout.Data.Value;
+            m_hsmsLib.T8 = (int)m_ecidT8Timeout.Data.Value;
         }
 
         /// <summary>
@@ -544,7 +544,7 @@ namespace CIM
         protected override void ReceiveS1F15(SECS2Message secs2Msg)
         {
             byte ack = 0;
-            eControlState currControlState = ((GemVar<eControlState>)svidControlState).Data.Value;
+            eControlState currControlState = svidControlState.Data.Value;
             if (currControlState == eControlState.EquipmentOffline)
             {
                 ack = 1;
@@ -583,7 +583,7 @@ namespace CIM
         {
             byte ack = 0;
 
-            eControlState currControlState = ((GemVar<eControlState>)svidControlState).Data.Value;
+            eControlState currControlState = svidControlState.Data.Value;
 
             if (currControlState == eControlState.EquipmentOffline)
             {
@@ -628,7 +628,7 @@ namespace CIM
         {
             if (args.RCmd == "LOCAL")
             {
-                if (((GemVar<eControlState>)svidControlState).Data.Value != eControlState.OnlineRemote)
+                if (svidControlState.Data.Value != eControlState.OnlineRemote)
                 {
                     SendS2F42(secs2Msg, eHCACK.Currently_not_able_to_execute);
                     return;
@@ -637,7 +637,7 @@ namespace CIM
             else
             if (args.RCmd == "REMOTE")
             {
-                if (((GemVar<eControlState>)svidControlState).Data.Value != eControlState.OnlineLocal)
+                if (svidControlState.Data.Value != eControlState.OnlineLocal)
                 {
                     SendS2F42(secs2Msg, eHCACK.Currently_not_able_to_execute);
                     return;
@@ -645,7 +645,7 @@ namespace CIM
             }
             else
             {
-                if (((GemVar<eControlState>)svidControlState).Data.Value != eControlState.OnlineRemote)
+                if (svidControlState.Data.Value != eControlState.OnlineRemote)
                 {
                     SendS2F42(secs2Msg, eHCACK.Currently_not_able_to_execute);
                     return;
@@ -791,7 +791,7 @@ namespace CIM
         /// </summary>
         protected override void ReceiveS2F49(SECS2Message secs2Msg, RemoteCommandArgs args)
         {
-            if (((GemVar<eControlState>)svidControlState).Data.Value != eControlState.OnlineRemote)
+            if (svidControlState.Data.Value != eControlState.OnlineRemote)
             {
                 SendS2F50(secs2Msg, eHCACK.Currently_not_able_to_execute);
                 return;
@@ -805,7 +805,7 @@ namespace CIM
             }
         }
 
-        public string scStateToString => ((GemVar<eEqpState>)m_svidEqpState).Data.Value.ToString();
+        public string scStateToString => m_svidEqpState.Data.Value.ToString();
 
         #endregion
 
@@ -818,22 +818,22 @@ namespace CIM
         /// </summary>
         void TrackVIDRefresh(Track track)
         {
-            ((GemVar<string>)m_dvidModuleID).Data.Value = track == null ? "" : track.UnitId;
-            ((GemVar<string>)m_dvidGlassID).Data.Value = track == null ? "" : track.RxGlassId;
-            ((GemVar<string>)m_dvidPPID).Data.Value = track == null ? "" : track.RxPPID;
-            ((GemVar<ushort>)m_dvidPortID).Data.Value = (ushort)(track == null ? 0 : track.RxPortId);
-            ((GemVar<string>)m_dvidCarrierID).Data.Value = track == null ? "" : track.RxCarrierId;
-            ((GemVar<string>)m_dvidLotID).Data.Value = track == null ? "" : track.RxLotId;
-            ((GemVar<ushort>)m_dvidSlotNo).Data.Value = (ushort)(track == null ? 0 : track.RxSlotNo);
+            m_dvidModuleID.Data.Value = track == null ? "" : track.UnitId;
+            m_dvidGlassID.Data.Value = track == null ? "" : track.RxGlassId;
+            m_dvidPPID.Data.Value = track == null ? "" : track.RxPPID;
+            m_dvidPortID.Data.Value = (ushort)(track == null ? 0 : track.RxPortId);
+            m_dvidCarrierID.Data.Value = track == null ? "" : track.RxCarrierId;
+            m_dvidLotID.Data.Value = track == null ? "" : track.RxLotId;
+            m_dvidSlotNo.Data.Value = (ushort)(track == null ? 0 : track.RxSlotNo);
 
             // The process data step below dereferences the track, so it must stop here for null.
             if (track == null) return;
 
             if (track.DColValues.Count > 0)
             {
-                ((GemVar<DataList>)m_dvidProcessDataList).Data.Value.Clear();
+                m_dvidProcessDataList.Data.Value.Clear();
                 foreach (var column in track.DColValues)
-                    ((GemVar<DataList>)m_dvidProcessDataList).Data.Value.Add(column.GetValue().Convert());
+                    m_dvidProcessDataList.Data.Value.Add(column.GetValue().Convert());
             }
         }
 
@@ -1040,10 +1040,10 @@ namespace CIM
         /// </summary>
         void ReportID102(IGemConstant ecid)
         {
-            ((GemVar<uint>)m_dvidECID).Data.Value = ecid.GetID().Value;
-            ((GemVar<string>)m_dvidECNAME).Data.Value = ecid.GetName().Value;
-            ((GemVar<object>)m_dvidECV).Data.Value = ecid.GetValue().ValueObject;
-            ((GemVar<object>)m_dvidECV).Data.PreferredType = ecid.GetValue().PreferredType;
+            m_dvidECID.Data.Value = ecid.GetID().Value;
+            m_dvidECNAME.Data.Value = ecid.GetName().Value;
+            m_dvidECV.Data.Value = ecid.GetValue().ValueObject;
+            m_dvidECV.Data.PreferredType = ecid.GetValue().PreferredType;
         }
 
         /// <summary>
@@ -1051,16 +1051,16 @@ namespace CIM
         /// </summary>
         void ReportID103(AlarmItem item)
         {
-            ((GemVar<string>)m_dvidModuleID).Data.Value = item.AlarmGroup == null ? MainSystem.Instance.EqpName : item.AlarmGroup.Unit.UnitId;
-            ((GemVar<byte>)m_dvidALCD).Data.Value = (byte)item.ALCD;
-            ((GemVar<uint>)m_dvidALID).Data.Value = item.ALID;
-            ((GemVar<string>)m_dvidALTX).Data.Value = item.ALTX;
+            m_dvidModuleID.Data.Value = item.AlarmGroup == null ? MainSystem.Instance.EqpName : item.AlarmGroup.Unit.UnitId;
+            m_dvidALCD.Data.Value = (byte)item.ALCD;
+            m_dvidALID.Data.Value = item.ALID;
+            m_dvidALTX.Data.Value = item.ALTX;
         }
 
         void ReportID106(string ppId, int changeStatus)
         {
-            ((GemVar<string>)m_dvidPPChangeName).Data.Value = ppId;
-            ((GemVar<ushort>)m_dvidPPChangeStatus).Data.Value = (ushort)changeStatus;
+            m_dvidPPChangeName.Data.Value = ppId;
+            m_dvidPPChangeStatus.Data.Value = (ushort)changeStatus;
         }
 
         /// <summary>
@@ -1068,7 +1068,7 @@ namespace CIM
         /// </summary>
         void ReportID107()
         {
-            ((GemVar<string>)m_dvidPPCurrentSelected).Data.Value = MasterPLC.Instance.Booth.RxPPID;
+            m_dvidPPCurrentSelected.Data.Value = MasterPLC.Instance.Booth.RxPPID;
         }
 
         void ReportID108(Track track)
