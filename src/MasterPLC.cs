@@ -415,7 +415,7 @@ namespace CIM
                         return;
                     // Simulation mode 2 skips every condition and write on the track, in this step
                     // and in the steps below.
-                    if (MainSystem.simulationModeType != 2)
+                    if (MainSystem.simulationModeType != (int)MainSystem.SimulationModeType.CIMAuto)
                     {
                         if (!_pioUnloadTrack.auto || !_pioUnloadTrack.contain || (_pioUnloadTrack.RxErrorCode > 0))
                             return;
@@ -426,7 +426,7 @@ namespace CIM
                     if (!hasGlass)
                         return;
 
-					if (MainSystem.simulationModeType != 2)
+					if (MainSystem.simulationModeType != (int)MainSystem.SimulationModeType.CIMAuto)
                     {
                         // Marks the glass location unoccupied and retries this step on the next
                         // scan before starting the report.
@@ -536,7 +536,7 @@ namespace CIM
                 // followed by dropping Request and Glass Data Report. Each scan does at most one
                 // of these.
                 case PIOStep_OP01_Unload.CompleteConfirmOn:
-                    if(MainSystem.simulationModeType != 2)
+                    if(MainSystem.simulationModeType != (int)MainSystem.SimulationModeType.CIMAuto)
                     {
                         if (_pioUnloadTrack.contain)
                         {
@@ -546,7 +546,7 @@ namespace CIM
                     }
                     if (!String.IsNullOrEmpty(_pioUnloadTrack.RxGlassId))
                     {
-                        if (MainSystem.simulationModeType != 2)
+                        if (MainSystem.simulationModeType != (int)MainSystem.SimulationModeType.CIMAuto)
                             _pioUnloadTrack.WriteTrackInit(true);
                         else
                             _pioUnloadTrack.WriteTrackData("", 0);
@@ -609,7 +609,7 @@ namespace CIM
                 // ModuleEnd is written and confirmed by read-back before the step returns to None
                 // and another unload can start.
                 case PIOStep_OP01_Unload.Completed:
-                    if(MainSystem.simulationModeType != 2)
+                    if(MainSystem.simulationModeType != (int)MainSystem.SimulationModeType.CIMAuto)
                     {
                         if (!_pioUnloadTrack.RxModuleEnd)
                         {
@@ -684,7 +684,7 @@ namespace CIM
                     LogNormal("PIOStep_IP01_Load", _pioLoadStep.ToString());
                     break;
                 case PIOStep_IP01_Load.ReqOn:
-                    if (MainSystem.simulationModeType != 2)
+                    if (MainSystem.simulationModeType != (int)MainSystem.SimulationModeType.CIMAuto)
                     {
                         // ModuleStart must read back as set before Load Request is raised.
                         if (!_pioLoadTrack.RxModuleStart)
@@ -759,7 +759,7 @@ namespace CIM
                     // a glass ID.
                     if (!RxIP01_LoadComplete && string.IsNullOrEmpty(_pioLoadTrack.RxGlassId))
                         return;
-                    if (MainSystem.simulationModeType != 2)
+                    if (MainSystem.simulationModeType != (int)MainSystem.SimulationModeType.CIMAuto)
                     {
                         if (!_pioLoadTrack.contain)
                         {
