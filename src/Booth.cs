@@ -206,7 +206,7 @@ namespace CIM
 
 			// Reserves 600 words from the base address. Every offset used in this class, up to the
 			// temperature dword at 546 to 547, must stay below 600.
-			_memoryMap.InitToWordMap(00, memType, memoryBaseAddr, 600);
+			_memoryMap.InitToWordMap(0, memType, memoryBaseAddr, 600);
 			MasterPLC.Instance.MemoryMapCollection.AddMemoryMap(_memoryMap);
 		}
 

@@ -51,7 +51,7 @@ namespace CIM
             int address = ParamUtil.Nvl(workOrderRow["Address"], 0);
             // Maps 700 words from the configured address, enough for the header and twenty 30-word
             // glass blocks ending at 100 + 20 * 30 = 700.
-            this._memoryMap.InitToWordMap((byte)0, memType, address, 700);
+            this._memoryMap.InitToWordMap(0, memType, address, 700);
             MasterPLC.Instance.MemoryMapCollection.AddMemoryMap(this._memoryMap);
 
             // Slots are numbered 1 to 20 to match the base-address formula in WorkOrderGlassItem.
